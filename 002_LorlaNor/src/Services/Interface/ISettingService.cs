@@ -1,0 +1,7 @@
+namespace LorlaNor.Services.Interface
+{
+    public interface ISettingService
+    {
+        string GetLanguageSetting();
+    }
+}

@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+
+namespace LorlaNor.Views.CustomControls
+{
+    /// <summary>
+    /// Subclass that gives platform renderers a distinct type to target.
+    /// </summary>
+    public class CustomEntry : Entry
+    {
+        public CustomEntry()
+        {
+        }
+    }
+}

@@ -1,0 +1,75 @@
+using LorlaNor.Constants;
+using LorlaNor.Utilities.Rio;
+using LorlaNor.Utilities;
+using Xamarin.Forms.Xaml;
+using LorlaNor.Views.Metrics;
+using LorlaNor.ViewModels;
+using LorlaNor.ViewModels.Dashboard;
+using FFImageLoading.Svg.Forms;
+using ONE.Models.CSharp.Constants;
+using Xamarin.Forms;
+using static LorlaNor.Utilities.Rio.PopupUtil;
+
+namespace LorlaNor.Views.Dashboard
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class LogBookDetailsPage : ContentPage
+    {
+        public LogBookDetailsPage()
+        {
+            InitializeComponent();
+        }
+
+        private DataTemplate CreateTagItemTemplate()
+        {
+            // The factory runs once per item, so each row gets its own layout, icon and label
+            // instead of sharing views.
+            return new DataTemplate(() =>
+            {
+                var tagLayout = new StackLayout
+                {
+                    Spacing = 5d,
+                    Orientation = StackOrientation.Horizontal,
+                    Margin = (Thickness)GetResource("MarginL0T0R10B0")
+                };
+
+                // The same height resource sets both dimensions, which keeps the tag icon square.
+                var tagIcon = new SvgCachedImage
+                {
+                    HeightRequest = (double)GetResource("Height24"),
+                    WidthRequest = (double)GetResource("Height24"),
+                    Source = (ImageSource)ImageConstants.TagEnableIcon
+                };
+                Grid.SetColumn(tagIcon, 0);
+                tagLayout.Children.Add(tagIcon);
+
+                var tagNameLabel = new Label
+                {
+                    VerticalTextAlignment = TextAlignment.Center,
+                    FontFamily = "PoppinsRegular",
+                    HorizontalOptions = LayoutOptions.Fill,
+                    FontSize = (double)GetResource("font16"),
+                    TextColor = (Color)GetResource("DarkGreyColor")
+                };
+                Grid.SetColumn(tagNameLabel, 1);
+                // The binding path is resolved against each item's BindingContext, so items need a
+                // TagName property.
+                tagNameLabel.SetBinding(Label.TextProperty, "TagName");
+                tagLayout.Children.Add(tagNameLabel);
+
+                return tagLayout;
+            });
+        }
+
+        private object GetResource(string key)
+        {
+            // Resources defined on the page take precedence, so a page-level key overrides the
+            // app-wide entry with the same name.
+            if (Resources != null && Resources.TryGetValue(key, out var value))
+                return value;
+            // The dictionary indexer throws KeyNotFoundException when the key is missing at both
+            // levels, and the callers' casts throw if the stored value has a different type.
+            return Application.Current.Resources[key];
+        }
+    }
+}

@@ -1,0 +1,26 @@
+#pragma warning disable 1591
+
+namespace LorlaNor.Droid {
+	
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.1.0.5")]
+	public partial class Resource {
+		static Resource() {
+			Android.Runtime.ResourceIdManager.UpdateIdValues();
+		}
+
+					
+		public partial class Style
+		{
+			static Style()
+			{
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Style()
+			{
+			}
+		}
+	}
+}
+#pragma warning restore 1591
