@@ -63,11 +63,11 @@ namespace ONE.Models.CSharp {
     public const int NameFieldNumber = 1;
     private string name_ = "";
     public const int LowOperationFieldNumber = 2;
-    private global::ONE.Models.CSharp.EnumLimitOperation lowOperation_ = global::ONE.Models.CSharp.EnumLimitOperation.Unknown;
+    private global::ONE.Models.CSharp.EnumLimitOperation lowOperation_ = global::ONE.Models.CSharp.EnumLimitOperation.LimitoperationUnknown;
     public const int HighOperationFieldNumber = 3;
-    private global::ONE.Models.CSharp.EnumLimitOperation highOperation_ = global::ONE.Models.CSharp.EnumLimitOperation.Unknown;
+    private global::ONE.Models.CSharp.EnumLimitOperation highOperation_ = global::ONE.Models.CSharp.EnumLimitOperation.LimitoperationUnknown;
     public const int EnumLimitFieldNumber = 4;
-    private global::ONE.Models.CSharp.EnumLimit enumLimit_ = global::ONE.Models.CSharp.EnumLimit.Unknown;
+    private global::ONE.Models.CSharp.EnumLimit enumLimit_ = global::ONE.Models.CSharp.EnumLimit.LimitUnknown;
     public const int LowValueFieldNumber = 5;
     /// <summary>
     /// These are nullable because the values travel as DoubleValue wrappers. Null means not set,
@@ -264,9 +264,9 @@ namespace ONE.Models.CSharp {
       // Default values are skipped, so an unset field hashes the same as one holding its default,
       // which matches Equals.
       if (Name.Length != 0) hash ^= Name.GetHashCode();
-      if (LowOperation != global::ONE.Models.CSharp.EnumLimitOperation.Unknown) hash ^= LowOperation.GetHashCode();
-      if (HighOperation != global::ONE.Models.CSharp.EnumLimitOperation.Unknown) hash ^= HighOperation.GetHashCode();
-      if (EnumLimit != global::ONE.Models.CSharp.EnumLimit.Unknown) hash ^= EnumLimit.GetHashCode();
+      if (LowOperation != global::ONE.Models.CSharp.EnumLimitOperation.LimitoperationUnknown) hash ^= LowOperation.GetHashCode();
+      if (HighOperation != global::ONE.Models.CSharp.EnumLimitOperation.LimitoperationUnknown) hash ^= HighOperation.GetHashCode();
+      if (EnumLimit != global::ONE.Models.CSharp.EnumLimit.LimitUnknown) hash ^= EnumLimit.GetHashCode();
       if (lowValue_ != null) {
         hash ^= pb::Collections.ProtobufEqualityComparers.BitwiseNullableDoubleEqualityComparer.GetHashCode(LowValue);
       }
@@ -299,15 +299,15 @@ namespace ONE.Models.CSharp {
         output.WriteRawTag(10);
         output.WriteString(Name);
       }
-      if (LowOperation != global::ONE.Models.CSharp.EnumLimitOperation.Unknown) {
+      if (LowOperation != global::ONE.Models.CSharp.EnumLimitOperation.LimitoperationUnknown) {
         output.WriteRawTag(16);
         output.WriteEnum((int) LowOperation);
       }
-      if (HighOperation != global::ONE.Models.CSharp.EnumLimitOperation.Unknown) {
+      if (HighOperation != global::ONE.Models.CSharp.EnumLimitOperation.LimitoperationUnknown) {
         output.WriteRawTag(24);
         output.WriteEnum((int) HighOperation);
       }
-      if (EnumLimit != global::ONE.Models.CSharp.EnumLimit.Unknown) {
+      if (EnumLimit != global::ONE.Models.CSharp.EnumLimit.LimitUnknown) {
         output.WriteRawTag(32);
         output.WriteEnum((int) EnumLimit);
       }
@@ -349,13 +349,13 @@ namespace ONE.Models.CSharp {
       if (Name.Length != 0) {
         size += 1 + pb::CodedOutputStream.ComputeStringSize(Name);
       }
-      if (LowOperation != global::ONE.Models.CSharp.EnumLimitOperation.Unknown) {
+      if (LowOperation != global::ONE.Models.CSharp.EnumLimitOperation.LimitoperationUnknown) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) LowOperation);
       }
-      if (HighOperation != global::ONE.Models.CSharp.EnumLimitOperation.Unknown) {
+      if (HighOperation != global::ONE.Models.CSharp.EnumLimitOperation.LimitoperationUnknown) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) HighOperation);
       }
-      if (EnumLimit != global::ONE.Models.CSharp.EnumLimit.Unknown) {
+      if (EnumLimit != global::ONE.Models.CSharp.EnumLimit.LimitUnknown) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) EnumLimit);
       }
       if (lowValue_ != null) {
@@ -393,13 +393,13 @@ namespace ONE.Models.CSharp {
       if (other.Name.Length != 0) {
         Name = other.Name;
       }
-      if (other.LowOperation != global::ONE.Models.CSharp.EnumLimitOperation.Unknown) {
+      if (other.LowOperation != global::ONE.Models.CSharp.EnumLimitOperation.LimitoperationUnknown) {
         LowOperation = other.LowOperation;
       }
-      if (other.HighOperation != global::ONE.Models.CSharp.EnumLimitOperation.Unknown) {
+      if (other.HighOperation != global::ONE.Models.CSharp.EnumLimitOperation.LimitoperationUnknown) {
         HighOperation = other.HighOperation;
       }
-      if (other.EnumLimit != global::ONE.Models.CSharp.EnumLimit.Unknown) {
+      if (other.EnumLimit != global::ONE.Models.CSharp.EnumLimit.LimitUnknown) {
         EnumLimit = other.EnumLimit;
       }
       if (other.lowValue_ != null) {
@@ -521,7 +521,7 @@ namespace ONE.Models.CSharp {
   public sealed partial class ThresholdRule : pb::IMessage<ThresholdRule> {
     /// <summary>
     /// Rule made of a duration with its time unit and an instance count. All three default to zero
-    /// or NoTimeUnit.
+    /// or TimeunitUnknown.
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static pb::MessageParser<ThresholdRule> Parser { get { return _parser; } }
@@ -536,9 +536,9 @@ namespace ONE.Models.CSharp {
     }
     public const int DurationUnitFieldNumber = 1;
     /// <summary>
-    /// NoTimeUnit is the default and, like a zero duration or count, is not written.
+    /// TimeunitUnknown is the default and, like a zero duration or count, is not written.
     /// </summary>
-    private global::ONE.Models.CSharp.EnumTimeUnit durationUnit_ = global::ONE.Models.CSharp.EnumTimeUnit.NoTimeUnit;
+    private global::ONE.Models.CSharp.EnumTimeUnit durationUnit_ = global::ONE.Models.CSharp.EnumTimeUnit.TimeunitUnknown;
     public const int DurationFieldNumber = 2;
     private uint duration_;
     public const int InstanceCountFieldNumber = 3;
@@ -609,7 +609,7 @@ namespace ONE.Models.CSharp {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
       int hash = 1;
-      if (DurationUnit != global::ONE.Models.CSharp.EnumTimeUnit.NoTimeUnit) hash ^= DurationUnit.GetHashCode();
+      if (DurationUnit != global::ONE.Models.CSharp.EnumTimeUnit.TimeunitUnknown) hash ^= DurationUnit.GetHashCode();
       if (Duration != 0) hash ^= Duration.GetHashCode();
       if (InstanceCount != 0) hash ^= InstanceCount.GetHashCode();
       if (_unknownFields != null) {
@@ -625,7 +625,7 @@ namespace ONE.Models.CSharp {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
-      if (DurationUnit != global::ONE.Models.CSharp.EnumTimeUnit.NoTimeUnit) {
+      if (DurationUnit != global::ONE.Models.CSharp.EnumTimeUnit.TimeunitUnknown) {
         // Tags 8, 16 and 24 are fields 1 to 3 as varints (n << 3 | 0).
         output.WriteRawTag(8);
         output.WriteEnum((int) DurationUnit);
@@ -646,7 +646,7 @@ namespace ONE.Models.CSharp {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
-      if (DurationUnit != global::ONE.Models.CSharp.EnumTimeUnit.NoTimeUnit) {
+      if (DurationUnit != global::ONE.Models.CSharp.EnumTimeUnit.TimeunitUnknown) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) DurationUnit);
       }
       if (Duration != 0) {
@@ -667,8 +667,8 @@ namespace ONE.Models.CSharp {
       if (other == null) {
         return;
       }
-      // Zero or NoTimeUnit in other never overwrites, so merging cannot clear these fields.
-      if (other.DurationUnit != global::ONE.Models.CSharp.EnumTimeUnit.NoTimeUnit) {
+      // Zero or TimeunitUnknown in other never overwrites, so merging cannot clear these fields.
+      if (other.DurationUnit != global::ONE.Models.CSharp.EnumTimeUnit.TimeunitUnknown) {
         DurationUnit = other.DurationUnit;
       }
       if (other.Duration != 0) {

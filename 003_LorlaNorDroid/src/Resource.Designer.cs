@@ -7,5 +7,17 @@ namespace LorlaNor.Droid {
 		static Resource () {
 			Android.Runtime.ResourceIdManager.UpdateIdValues ();
 		}
+		
+		public partial class Style
+		{
+			static Style()
+			{
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Style()
+			{
+			}
+		}
 	}
 }
