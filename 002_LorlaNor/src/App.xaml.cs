@@ -11,10 +11,18 @@ using Microsoft.AppCenter.Analytics;
 using Microsoft.AppCenter.Crashes;
 using Xamarin.Essentials;
 using LorlaNor.Resources.Styles;
-using LorlaNor.Models;
 using Newtonsoft.Json;
 using LorlaNor.Utils;
 using Sharpnado.Tabs;
+using LorlaNor.Database;
+using LorlaNor.Services.Interface;
+using LorlaNor.ViewModels.Dashboard;
+using LorlaNor.ViewModels.Login;
+using LorlaNor.ViewModels.StartUp;
+using LorlaNor.Views.Dashboard;
+using LorlaNor.Views.Login;
+using LorlaNor.Views.Popup;
+using LorlaNor.Views.StartUp;
 
 namespace LorlaNor
 {
@@ -40,6 +48,53 @@ namespace LorlaNor
             Sharpnado.Shades.Initializer.Initialize(loggerEnable: false, debugLogEnable: false);
 
             await NavigationService.NavigateAsync("NavigationPage/GetStartedPage");
+        }
+
+        protected override void RegisterTypes(IContainerRegistry containerRegistry)
+        {
+            // One database, device store, log and platform session for the whole app.
+            containerRegistry.RegisterSingleton<IDatabase, RioDatabase>();
+            containerRegistry.RegisterSingleton<IEssentialService, SVC.EssentialService>();
+            containerRegistry.RegisterSingleton<IMobileLogService, SVC.MobileLogService>();
+            containerRegistry.RegisterSingleton<SVC.NormetoClarosSDKManager>();
+
+            containerRegistry.Register<IAuthenticationService, SVC.AuthenticationService>();
+            containerRegistry.Register<IBiometricService, SVC.BiometricService>();
+            containerRegistry.Register<ILanguageService, SVC.LanguageService>();
+            containerRegistry.Register<ILibraryCacheService, SVC.LibraryCacheService>();
+            containerRegistry.Register<ILogBookService, SVC.LogBookService>();
+            containerRegistry.Register<IOperationCacheService, SVC.OperationCacheService>();
+            containerRegistry.Register<IParamService, SVC.ParamService>();
+            containerRegistry.Register<IPlantService, SVC.PlantService>();
+            containerRegistry.Register<IPlatformService, SVC.PlatformService>();
+            containerRegistry.Register<IRowService, SVC.RowService>();
+            containerRegistry.Register<ISyncService, SVC.SyncService>();
+            containerRegistry.Register<IUnitService, SVC.UnitService>();
+            containerRegistry.Register<IWorksheetService, SVC.WorksheetService>();
+
+            containerRegistry.RegisterForNavigation<NavigationPage>();
+            containerRegistry.RegisterForNavigation<GetStartedPage, GetStartedViewModel>();
+            containerRegistry.RegisterForNavigation<RegionSelectionPage, RegionSelectionViewModel>();
+            containerRegistry.RegisterForNavigation<EnvironmentSelectionPage, EnvironmentSelectionViewModel>();
+            containerRegistry.RegisterForNavigation<LoginPage>();
+            containerRegistry.RegisterForNavigation<DeniedPage>();
+            containerRegistry.RegisterForNavigation<ForgotPasswordPage>();
+            containerRegistry.RegisterForNavigation<RecoverUsernamePage>();
+            containerRegistry.RegisterForNavigation<PasswordResetEmailSentPage, PasswordResetEmailSentViewModel>();
+            containerRegistry.RegisterForNavigation<ACODataPage, ACODataViewModel>();
+            containerRegistry.RegisterForNavigation<MainNavigationPage>();
+            containerRegistry.RegisterForNavigation<SpreadsheetPage, SpreadsheetPageViewModel>();
+            containerRegistry.RegisterForNavigation<ChangeRegionWarningView>();
+            containerRegistry.RegisterForNavigation<SaveRowOfflineWarningView>();
+            containerRegistry.RegisterForNavigation<SheetMeasurementsView>();
+            containerRegistry.RegisterForNavigation<ShowNoteView>();
+            containerRegistry.RegisterForNavigation<TermsOfUseAcceptanceView>();
+
+            // Screens whose XAML was written separately: comment out if their views are excluded
+            // from the build again.
+            containerRegistry.RegisterForNavigation<SpreadsheetDetailsPage>();
+            containerRegistry.RegisterForNavigation<LogBookDetailsPage>();
+            containerRegistry.RegisterForNavigation<AddNotePage>();
         }
 
         private void LoadStyles()

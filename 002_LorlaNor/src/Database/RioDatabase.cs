@@ -319,7 +319,7 @@ namespace LorlaNor.Database
             {
                 if (item != null)
                 {
-                    item.LastRows = AppUtils.ConvertElvenexRowsToString(rows);
+                    item.LastRows = AppUtils.ConvertClarosRowsToString(rows);
                     item.LastUpdatedTimestamp = DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss");
                     // The returned value is the count from the delete, not from the insert. If the
                     // insert then throws, the old cache is already gone and the method returns
@@ -335,7 +335,7 @@ namespace LorlaNor.Database
                         WorkSheetType = wsType,
                         ConfigurationViewId = configurationViewId,
                         UserId = userId,
-                        LastRows = AppUtils.ConvertElvenexRowsToString(rows),
+                        LastRows = AppUtils.ConvertClarosRowsToString(rows),
                         LastUpdatedTimestamp = DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss")
                     };
                     result = await _database.InsertAsync(row);
@@ -366,7 +366,7 @@ namespace LorlaNor.Database
                                                                                             && (i.UserId == userId)).FirstOrDefaultAsync();
             if (item != null && item.LastRows != null)
             {
-                return AppUtils.ConvertStringToElvenexRows(item.LastRows);
+                return AppUtils.ConvertStringToClarosRows(item.LastRows);
             }
             return new Rows();
         }
@@ -1405,15 +1405,15 @@ namespace LorlaNor.Database
                 case "EU Production":
                 case "Outside North America":
                     return 5;
-                case "AQI Feature":
+                case "NORMETO Feature":
                 case "ONE Feature":
                     return 6;
-                case "AQI Integration":
+                case "NORMETO Integration":
                     return 7;
-                case "AQI Stage":
+                case "NORMETO Stage":
                     return 8;
-                case "AQI US Production":
-                case "AQI North America":
+                case "NORMETO US Production":
+                case "NORMETO North America":
                 case "ONE US Production":
                     return 9;
                 default:

@@ -498,14 +498,14 @@ namespace LorlaNor.Services
                 // create entry either online or in the local DB
                 if (_essentialService.IsOfflineMode() || !_authenticationService.IsAuthenticated())
                 {
-                    response = _essentialService.IsOfflineMode() ? SaveRowsResponseType.OfflineMode : SaveRowsResponseType.NotAuthenticated;
+                    response = _essentialService.IsOfflineMode() ? SaveRowsResponseType.Offline : SaveRowsResponseType.Unauthenticated;
                 }
                 else
                 {
                     isSuccess = await clarosSDKManager.GetLogBook.CreateLogbookEntryAsync(logbookId, logBookNote.NoteText, logBookNote.NoteTime.GetUTCDateTime(), tags);
                     // A failed cloud save is still reported as saved locally. The row below is
                     // stored with IsSynced false, so it counts as pending for the upload.
-                    response = isSuccess ? SaveRowsResponseType.RowSavedCloudSync : SaveRowsResponseType.RowSavedLocalOnly;
+                    response = isSuccess ? SaveRowsResponseType.OnlineSuccess : SaveRowsResponseType.OnlineFailure;
                 }
 
                 // This reads logBookNote and NoteRecordInfo directly, so a null note or null

@@ -17,9 +17,9 @@ namespace LorlaNor.Services
             IEssentialService essentialService,
             IDatabase database)
         {
-            clarosSDKManager = normetoClarosSDKManager ?? throw new ArgumentNullException($"Null {nameof(NormetoClarosSDKManager)} injection in {nameof(EnvironmentService)}");
-            _essentialService = essentialService ?? throw new ArgumentNullException($"Null {nameof(EssentialService)} injection in {nameof(EnvironmentService)}");
-            _rioDatabase = database ?? throw new ArgumentNullException($"Null {nameof(database)} injection in {nameof(EnvironmentService)}");
+            clarosSDKManager = normetoClarosSDKManager ?? throw new ArgumentNullException($"Null {nameof(NormetoClarosSDKManager)} injection in {nameof(PlatformService)}");
+            _essentialService = essentialService ?? throw new ArgumentNullException($"Null {nameof(EssentialService)} injection in {nameof(PlatformService)}");
+            _rioDatabase = database ?? throw new ArgumentNullException($"Null {nameof(database)} injection in {nameof(PlatformService)}");
         }
 
         /// <summary>

@@ -14,9 +14,9 @@ using LorlaNor.Database.Models;
 using LorlaNor.Enums;
 using LorlaNor.Services.Interface;
 using LorlaNor.UIModels.Dashboard;
-using LorlaNor.UIModels.Rows;
+using LimitModel = LorlaNor.UIModels.Rows.LimitModel;
+using Cell = ONE.Models.CSharp.Cell;
 using LorlaNor.Utils;
-using LorlaNor.ViewModels.User.Worksheet;
 using SkiaSharp;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -225,9 +225,9 @@ namespace LorlaNor.Services
                                         UserId = _essentialService.UserId,
                                         TimeStamp = wSRowModel.CellModifiedTimeStamp == null
                                                         ? DateTimeHelper.ToJsonTicksDateTime(DateTime.UtcNow) : DateTimeHelper.ToJsonTicksDateTime(wSRowModel.CellModifiedTimeStamp.Value.ToUniversalTime()),
-                                        EnumAuditEvent = wSRowModel.CellModifiedTimeStamp == null ? EnumAuditEvent.Create : EnumAuditEvent.Modify,
-                                        EnumDataSource = EnumDataSource.User,
-                                        EnumDomainSource = EnumDomainSource.Mobile,
+                                        EnumAuditEvent = wSRowModel.CellModifiedTimeStamp == null ? EnumAuditEvent.AuditEventCreate : EnumAuditEvent.AuditEventUpdate,
+                                        EnumDataSource = EnumDataSource.DatasourceForm,
+                                        EnumDomainSource = EnumDomainSource.DomainSourceClient,
                                         Details = DeviceInfo.Name + " " + DeviceInfo.Model,
                                         Gis = gis
                                     };
@@ -280,7 +280,7 @@ namespace LorlaNor.Services
                                     };
 
                                     cellData.AuditEvents.Add(auditEvent);
-                                    var dataSBinding = new DataSourceBinding { DataSource = EnumDataSource.User, BindingId = Guid.NewGuid().ToString() };
+                                    var dataSBinding = new DataSourceBinding { DataSource = EnumDataSource.DatasourceForm, BindingId = Guid.NewGuid().ToString() };
                                     cell.DataSourceBinding = dataSBinding;
 
                                     var cellDatas = new List<CellData> { cellData };
@@ -323,7 +323,7 @@ namespace LorlaNor.Services
                             // The timestamp uses a fixed invariant-style pattern, independent of
                             // the parsing culture.
                             await _rioDatabase.AlwaysCreateRowAsync(twinReferenceId, worksheetType, convertedDateTime.ToString("MM/dd/yyyy HH:mm:ss"), configurationViewId, _essentialService.UserId, (uint)currentRowNumber, streamValue);
-                            responseType = _essentialService.IsOfflineMode() ? SaveRowsResponseType.SavedInDbWithoutSync : SaveRowsResponseType.SavedInDbWithoutSyncByUnableToConnected;
+                            responseType = _essentialService.IsOfflineMode() ? SaveRowsResponseType.Offline : SaveRowsResponseType.Unauthenticated;
                             foreach (WSRowModel wsRow in wSRowModels)
                             {
                                 await SaveColumnStorageState(wsRow.TwinReferenceId, currentRowNumber, wsRow.ColumnNumber, StorageStateType.SqliteDB);
@@ -341,9 +341,9 @@ namespace LorlaNor.Services
                             }
                             foreach (WSRowModel wsRow in wSRowModels)
                             {
-                                await SaveColumnStorageState(wsRow.TwinReferenceId, currentRowNumber, wsRow.ColumnNumber, isRowSavedToSDK ? StorageStateType.SDK : StorageStateType.SqliteDB);
+                                await SaveColumnStorageState(wsRow.TwinReferenceId, currentRowNumber, wsRow.ColumnNumber, isRowSavedToSDK ? StorageStateType.Server : StorageStateType.SqliteDB);
                             }
-                            responseType = isRowSavedToSDK ? SaveRowsResponseType.SavedInSdk : SaveRowsResponseType.NotSavedInSdk;
+                            responseType = isRowSavedToSDK ? SaveRowsResponseType.OnlineSuccess : SaveRowsResponseType.OnlineFailure;
                         }
                         // The merged cache is written in every branch, so the edit is visible
                         // offline even if the upload failed.
@@ -422,9 +422,9 @@ namespace LorlaNor.Services
                         UserId = _essentialService.UserId,
                         TimeStamp = wSRowModel.CellModifiedTimeStamp == null
                                     ? DateTimeHelper.ToJsonTicksDateTime(DateTime.UtcNow) : DateTimeHelper.ToJsonTicksDateTime(wSRowModel.CellModifiedTimeStamp.Value.ToUniversalTime()),
-                        EnumAuditEvent = wSRowModel.CellModifiedTimeStamp == null ? EnumAuditEvent.Create : EnumAuditEvent.Modify,
-                        EnumDataSource = EnumDataSource.User,
-                        EnumDomainSource = EnumDomainSource.Mobile,
+                        EnumAuditEvent = wSRowModel.CellModifiedTimeStamp == null ? EnumAuditEvent.AuditEventCreate : EnumAuditEvent.AuditEventUpdate,
+                        EnumDataSource = EnumDataSource.DatasourceForm,
+                        EnumDomainSource = EnumDomainSource.DomainSourceClient,
                         Details = DeviceInfo.Name + " " + DeviceInfo.Model,
                         Gis = gis
                     };
@@ -535,9 +535,9 @@ namespace LorlaNor.Services
                         WSDefinitionControlType controlType = restriction != null
                             ? restriction switch
                             {
-                                EnumValidValueRestriction.AllUnit => WSDefinitionControlType.EntryType,
-                                EnumValidValueRestriction.ControlledUnit => WSDefinitionControlType.CustomPickerType,
-                                EnumValidValueRestriction.Unlisted => (column.ValidValues?.Items?.Count > 3 ? WSDefinitionControlType.PickerType : WSDefinitionControlType.RadioType),
+                                EnumValidValueRestriction.ValidValueRestrictionNone => WSDefinitionControlType.EntryType,
+                                EnumValidValueRestriction.ValidValueRestrictionLoose => WSDefinitionControlType.CustomPickerType,
+                                EnumValidValueRestriction.ValidValueRestrictionStrict => (column.ValidValues?.Items?.Count > 3 ? WSDefinitionControlType.PickerType : WSDefinitionControlType.RadioType),
                                 _ => WSDefinitionControlType.EntryType,
                             }
                             : WSDefinitionControlType.EntryType;
@@ -546,9 +546,9 @@ namespace LorlaNor.Services
                         wsRowModel.IsNumeric = column.IsNumeric;
                         // Numeric columns are always plain entry fields, whatever the restriction.
                         wsRowModel.TemplateType = column.IsNumeric ? WSDefinitionControlType.EntryType : controlType;
-                        wsRowModel.KeypadTypeValue = column.IsNumeric ? KeyboardType.Numeric : KeyboardType.Text; ;
+                        wsRowModel.KeypadTypeValue = column.IsNumeric ? KeyboardType.Numeric : KeyboardType.Alphabetical; ;
                         wsRowModel.ColumnNumber = columnNumber;
-                        wsRowModel.IsComputation = column.DataSourceBinding?.DataSource == EnumDataSource.Computation ? true : false;
+                        wsRowModel.IsComputation = column.DataSourceBinding?.DataSource == EnumDataSource.DatasourceComputation ? true : false;
                         wsRowModel.RowNumber = startRow;
                         wsRowModel.ColumnName = column.Name;
                         wsRowModel.DisplayUnitId = column.DisplayUnitId;
@@ -651,7 +651,7 @@ namespace LorlaNor.Services
                                     }
                                     // A computed column or a computed latest value marks the cell
                                     // as computation.
-                                    if (!wsRowModel.IsComputation && cellData.DataSourceBinding?.DataSource != EnumDataSource.Computation)
+                                    if (!wsRowModel.IsComputation && cellData.DataSourceBinding?.DataSource != EnumDataSource.DatasourceComputation)
                                     {
                                         wsRowModel.IsComputation = false;
                                     }
@@ -946,23 +946,23 @@ namespace LorlaNor.Services
                         // without counting.
                         switch (limit.EnumLimit)
                         {
-                            case EnumLimit.Red:
-                            case EnumLimit.Maintenance:
-                            case EnumLimit.Regulatory:
-                                listCountLogicColorResult.Add(EnumLimit.Red);
+                            case EnumLimit.LimitHighalarm:
+                            case EnumLimit.LimitLowalarm:
+                            case EnumLimit.LimitRegulatory:
+                                listCountLogicColorResult.Add(EnumLimit.LimitHighalarm);
                                 lastEntryData.FormattedLastStringValueTextColor = (Color)AppUtils.GetResourceValue("RedColor");
                                 break;
-                            case EnumLimit.Gold:
-                            case EnumLimit.Control:
-                            case EnumLimit.Opera:
-                                listCountLogicColorResult.Add(EnumLimit.Gold);
+                            case EnumLimit.LimitHighnear:
+                            case EnumLimit.LimitLownear:
+                            case EnumLimit.LimitWarning:
+                                listCountLogicColorResult.Add(EnumLimit.LimitWarning);
                                 lastEntryData.FormattedLastStringValueTextColor = (Color)AppUtils.GetResourceValue("YellowColor");
                                 break;
-                            case EnumLimit.Green:
-                                listCountLogicColorResult.Add(EnumLimit.Green);
+                            case EnumLimit.LimitGoal:
+                                listCountLogicColorResult.Add(EnumLimit.LimitGoal);
                                 lastEntryData.FormattedLastStringValueTextColor = (Color)AppUtils.GetResourceValue("GreenColor");
                                 break;
-                            case EnumLimit.None:
+                            case EnumLimit.LimitUnknown:
                                 lastEntryData.FormattedLastStringValueTextColor = (Color)AppUtils.GetResourceValue("DarkGreyColor");
                                 break;
                         }
@@ -972,15 +972,15 @@ namespace LorlaNor.Services
                 // leaves the previous colour unchanged.
                 if (listCountLogicColorResult.Count > 1)
                 {
-                    if (listCountLogicColorResult.Any(x => x == EnumLimit.Red))
+                    if (listCountLogicColorResult.Any(x => x == EnumLimit.LimitHighalarm))
                     {
                         lastEntryData.FormattedLastStringValueTextColor = (Color)AppUtils.GetResourceValue("RedColor");
                     }
-                    else if (listCountLogicColorResult.Any(x => x == EnumLimit.Gold))
+                    else if (listCountLogicColorResult.Any(x => x == EnumLimit.LimitWarning))
                     {
                         lastEntryData.FormattedLastStringValueTextColor = (Color)AppUtils.GetResourceValue("YellowColor");
                     }
-                    else if (listCountLogicColorResult.Any(x => x == EnumLimit.Green))
+                    else if (listCountLogicColorResult.Any(x => x == EnumLimit.LimitGoal))
                     {
                         lastEntryData.FormattedLastStringValueTextColor = (Color)AppUtils.GetResourceValue("GreenColor");
                     }

@@ -224,7 +224,7 @@ namespace LorlaNor.Services
         }
 
         /// <summary>
-        /// Calculated columns are those bound to EnumDataSource.OutputValue. A null definition or
+        /// Calculated columns are those bound to EnumDataSource.DatasourceSpreadsheet. A null definition or
         /// column list yields an empty list, so nothing is subtracted.
         /// </summary>
         private List<uint> CalculateComputationalColumns(WorksheetDefinition worksheetDefinition)
@@ -232,7 +232,7 @@ namespace LorlaNor.Services
             var computationalColumns =
                         worksheetDefinition
                         ?.Columns
-                        ?.Where((x) => x.DataSourceBinding?.DataSource == EnumDataSource.OutputValue)
+                        ?.Where((x) => x.DataSourceBinding?.DataSource == EnumDataSource.DatasourceSpreadsheet)
                         ?.ToList()
                         ?.Select((y) => y.ColumnNumber)
                         ?.ToList() ?? new List<uint>();

@@ -141,13 +141,13 @@ namespace LorlaNor.Utils
         {
             switch (operation)
             {
-                case EnumLimitOperation.Greater:
+                case EnumLimitOperation.LimitoperationGreaterthan:
                     return !limitValue.HasValue || inputValue > limitValue;
-                case EnumLimitOperation.GreaterEqual:
+                case EnumLimitOperation.LimitoperationGreaterthanorequal:
                     return !limitValue.HasValue || inputValue >= limitValue;
-                case EnumLimitOperation.Less:
+                case EnumLimitOperation.LimitoperationLessthan:
                     return !limitValue.HasValue || inputValue < limitValue;
-                case EnumLimitOperation.LessEqual:
+                case EnumLimitOperation.LimitoperationLessthanorequal:
                     return !limitValue.HasValue || inputValue <= limitValue;
                 default:
                     return true;
@@ -164,11 +164,11 @@ namespace LorlaNor.Utils
             {
                 return (int) worksheetType switch
                 {
-                    1 => EnumWorksheet.FifteenMinutes,
-                    2 => EnumWorksheet.Hourly,
-                    3 => EnumWorksheet.FourHourly,
-                    4 => EnumWorksheet.Daily,
-                    _ => EnumWorksheet.Unknown
+                    1 => EnumWorksheet.WorksheetFifteenMinute,
+                    2 => EnumWorksheet.WorksheetHour,
+                    3 => EnumWorksheet.WorksheetFourHour,
+                    4 => EnumWorksheet.WorksheetDaily,
+                    _ => EnumWorksheet.WorksheetUnknown
                 };
             }
 
@@ -176,11 +176,11 @@ namespace LorlaNor.Utils
             {
                 return (WorksheetType) worksheetType switch
                 {
-                    WorksheetType.WorksheetFifteenMinute => EnumWorksheet.FifteenMinutes,
-                    WorksheetType.WorksheetHour => EnumWorksheet.Hourly,
-                    WorksheetType.WorksheetFourHour => EnumWorksheet.FourHourly,
-                    WorksheetType.WorksheetDaily => EnumWorksheet.Daily,
-                    _ => EnumWorksheet.Unknown
+                    WorksheetType.WorksheetFifteenMinute => EnumWorksheet.WorksheetFifteenMinute,
+                    WorksheetType.WorksheetHour => EnumWorksheet.WorksheetHour,
+                    WorksheetType.WorksheetFourHour => EnumWorksheet.WorksheetFourHour,
+                    WorksheetType.WorksheetDaily => EnumWorksheet.WorksheetDaily,
+                    _ => EnumWorksheet.WorksheetUnknown
                 };
             }
 
@@ -295,7 +295,7 @@ namespace LorlaNor.Utils
         /// Parses with invariant culture and NumberStyles.Any, so "1.5", "1,000" and "(5)" all
         /// count as numeric.
         /// </summary>
-        public static bool IsNumeric(string stringValue)
+        public static bool IsNumeric(this string stringValue)
         {
             return double.TryParse(stringValue, NumberStyles.Any,
                 NumberFormatInfo.InvariantInfo, out _);

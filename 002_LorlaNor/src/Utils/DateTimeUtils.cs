@@ -44,7 +44,7 @@ namespace LorlaNor.Utils
             return String.Format("{0:h:mm tt}", dateTime);
         }
 
-        public static string ToTimeSinceString(DateTime value)
+        public static string ToTimeSinceString(this DateTime value)
         {
             // Compares calendar dates only. Future dates fall through to the month-day format.
             if (DateTime.Today.Date == value.Date)
@@ -60,7 +60,7 @@ namespace LorlaNor.Utils
             return String.Format("{0:MMM dd} at {1:h:mm tt}", value, value);
         }
 
-        public static DateTime GetUTCDateTime(DateTime dateTime)
+        public static DateTime GetUTCDateTime(this DateTime dateTime)
         {
             return dateTime.ToUniversalTime();
         }

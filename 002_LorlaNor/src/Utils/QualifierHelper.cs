@@ -43,7 +43,7 @@ namespace LorlaNor.Utils
         /// <summary>
         /// A null argument throws from Regex.IsMatch rather than returning false.
         /// </summary>
-        public static bool IsCombinedQualifer(string text)
+        public static bool IsCombinedQualifer(this string text)
         {
             return Regex.IsMatch(text, REGEX_COMBINED_QUALIFIER, RegexOptions.IgnoreCase);
         }
@@ -52,7 +52,7 @@ namespace LorlaNor.Utils
         /// Returns the qualifier and the remaining text, for example "dnq12" gives ("DNQ", "12");
         /// null when no known prefix leads. The rest is not trimmed or checked for being numeric.
         /// </summary>
-        public static Tuple<string, string> SplitCombinedQualifer(string value)
+        public static Tuple<string, string> SplitCombinedQualifer(this string value)
         {
             var val = value.ToUpper().Trim();
             // E is tested first, so text starting with "E" never reaches the later checks. The
@@ -95,13 +95,13 @@ namespace LorlaNor.Utils
             // rather than treated as zero.
             switch (def.EnumReportableQualifierDefinition)
             {
-                case EnumReportableQualifierDefinition.EnteredValue:
+                case EnumReportableQualifierDefinition.ReportableQualifierDefinitionEnteredvalue:
                     // Parsing uses the current culture, so whether "12,3" or "12.3" parses depends
                     // on the device locale.
                     return double.TryParse(preliminaryValue, out var val) ? val : (double?)null;
-                case EnumReportableQualifierDefinition.Constant:
+                case EnumReportableQualifierDefinition.ReportableQualifierDefinitionConstant:
                     return def.ConstantValue;
-                case EnumReportableQualifierDefinition.HalfEnteredValue:
+                case EnumReportableQualifierDefinition.ReportableQualifierDefinitionHalfentered:
                     if (double.TryParse(preliminaryValue, out var val2))
                     {
                         // For example an entered "<10" with this definition gives 5.
@@ -109,7 +109,7 @@ namespace LorlaNor.Utils
                     }
 
                     return null;
-                case EnumReportableQualifierDefinition.None:
+                case EnumReportableQualifierDefinition.ReportableQualifierDefinitionZero:
                     // None maps to zero rather than null, so such a value still takes part in
                     // computations as 0.
                     return 0;
@@ -123,7 +123,7 @@ namespace LorlaNor.Utils
         /// If value has no qualifier return null.
         /// If value doesentt have qualifier defined in the column return null.
         /// </summary>
-        public static double? GetQualifiedValue(string originalVal, Column column)
+        public static double? GetQualifiedValue(this string originalVal, Column column)
         {
             // 			< Is exactly the letter < followed by any digits followed by optional decimal point followed by any digits until the end of the string
             var regex = new Regex(@"^(<|>|DNQ|TNTC|E|P|A|ND)(-?\d*[,.]?\d*)$", RegexOptions.IgnoreCase);
@@ -155,7 +155,7 @@ namespace LorlaNor.Utils
                     // missing definition also gives null.
                     case "E":
                         var def = reportableQualifierDefinitions.FirstOrDefault(d =>
-                            d.EnumReportableQualifier == EnumReportableQualifier.EPlusLiceral);
+                            d.EnumReportableQualifier == EnumReportableQualifier.ReportableQualifierEstimate);
 
                         if (string.IsNullOrEmpty(preliminaryValue))
                         {
@@ -165,7 +165,7 @@ namespace LorlaNor.Utils
                         return GetQualifierValueForDefinition(def, preliminaryValue);
                     case "<":
                         var def2 = reportableQualifierDefinitions.FirstOrDefault(d =>
-                            d.EnumReportableQualifier == EnumReportableQualifier.LessLiteral);
+                            d.EnumReportableQualifier == EnumReportableQualifier.ReportableQualifierLessthan);
                         if (string.IsNullOrEmpty(preliminaryValue))
                         {
                             return null;
@@ -174,7 +174,7 @@ namespace LorlaNor.Utils
                         return GetQualifierValueForDefinition(def2, preliminaryValue);
                     case ">":
                         var def3 = reportableQualifierDefinitions.FirstOrDefault(d =>
-                            d.EnumReportableQualifier == EnumReportableQualifier.GreaterLiteral);
+                            d.EnumReportableQualifier == EnumReportableQualifier.ReportableQualifierGreaterthan);
                         if (string.IsNullOrEmpty(preliminaryValue))
                         {
                             return null;
@@ -183,7 +183,7 @@ namespace LorlaNor.Utils
                         return GetQualifierValueForDefinition(def3, preliminaryValue);
                     case "DNQ":
                         var def4 = reportableQualifierDefinitions.FirstOrDefault(d =>
-                            d.EnumReportableQualifier == EnumReportableQualifier.DNQ);
+                            d.EnumReportableQualifier == EnumReportableQualifier.ReportableQualifierDetectnonquantifiable);
                         if (string.IsNullOrEmpty(preliminaryValue))
                         {
                             return null;
@@ -199,7 +199,7 @@ namespace LorlaNor.Utils
                         }
 
                         var def5 = reportableQualifierDefinitions.FirstOrDefault(d =>
-                            d.EnumReportableQualifier == EnumReportableQualifier.TntcLiteral);
+                            d.EnumReportableQualifier == EnumReportableQualifier.ReportableQualifierTooNumerousToCount);
 
                         return GetQualifierValueForDefinition(def5, preliminaryValue);
                     case "A":
@@ -209,7 +209,7 @@ namespace LorlaNor.Utils
                         }
 
                         var def6 = reportableQualifierDefinitions.FirstOrDefault(d =>
-                            d.EnumReportableQualifier == EnumReportableQualifier.ALiteral);
+                            d.EnumReportableQualifier == EnumReportableQualifier.ReportableQualifierAbsent);
 
                         return GetQualifierValueForDefinition(def6, preliminaryValue);
                     case "P":
@@ -219,7 +219,7 @@ namespace LorlaNor.Utils
                         }
 
                         var def7 = reportableQualifierDefinitions.FirstOrDefault(d =>
-                            d.EnumReportableQualifier == EnumReportableQualifier.PLiteral);
+                            d.EnumReportableQualifier == EnumReportableQualifier.ReportableQualifierPresent);
 
                         return GetQualifierValueForDefinition(def7, preliminaryValue);
                     case "ND":
@@ -229,7 +229,7 @@ namespace LorlaNor.Utils
                         }
 
                         var def8 = reportableQualifierDefinitions.FirstOrDefault(d =>
-                            d.EnumReportableQualifier == EnumReportableQualifier.NoResultLiteral);
+                            d.EnumReportableQualifier == EnumReportableQualifier.ReportableQualifierNondetect);
 
                         return GetQualifierValueForDefinition(def8, preliminaryValue);
                 }

@@ -11,7 +11,7 @@ using ONE.Operations.Spreadsheet;
 using Prism.Navigation;
 using LorlaNor.DependencyServices;
 using LorlaNor.Database;
-using LorlaNor.UIModels.Rows;
+using LimitModel = LorlaNor.UIModels.Rows.LimitModel;
 using LorlaNor.Services.Interface;
 using LorlaNor.UIModels.Dashboard;
 using LorlaNor.Constants;
@@ -23,6 +23,8 @@ using Xamarin.Essentials;
 using System.Globalization;
 using LorlaNor.Views.CustomControls;
 using LorlaNor.Views.Dashboard;
+using LorlaNor.Views.Popup;
+using NavigationMode = Prism.Navigation.NavigationMode;
 using Prism.Services;
 
 namespace LorlaNor.ViewModels.Dashboard
@@ -1687,20 +1689,20 @@ namespace LorlaNor.ViewModels.Dashboard
                                 // Low2, Low1 and Above are shown as errors (red). High2, High1 and
                                 // Below are shown as warnings (yellow). Target is shown as a goal
                                 // (green). Standard shows no icon.
-                                case EnumLimit.Low2:
-                                case EnumLimit.Low1:
-                                case EnumLimit.Above:
+                                case EnumLimit.LimitHighalarm:
+                                case EnumLimit.LimitLowalarm:
+                                case EnumLimit.LimitRegulatory:
                                     SetUIDataForLimits(wsRowModel, ImageConstants.ErrorIcon, "RedColor");
                                     break;
-                                case EnumLimit.High2:
-                                case EnumLimit.High1:
-                                case EnumLimit.Below:
+                                case EnumLimit.LimitHighnear:
+                                case EnumLimit.LimitLownear:
+                                case EnumLimit.LimitWarning:
                                     SetUIDataForLimits(wsRowModel, ImageConstants.WarningIcon, "YellowColor");
                                     break;
-                                case EnumLimit.Target:
+                                case EnumLimit.LimitGoal:
                                     SetUIDataForLimits(wsRowModel, ImageConstants.GoalLimitIcon, "GreenColor");
                                     break;
-                                case EnumLimit.Standard:
+                                case EnumLimit.LimitUnknown:
                                     wsRowModel.IsErrorOrWarningIconVisible = false;
                                     wsRowModel.FormattedColumnValueTextColor = (Color)AppUtils.GetResourceValue("BlackColor");
                                     break;

@@ -12,11 +12,12 @@ using LorlaNor.Constants;
 using LorlaNor.Database;
 using LorlaNor.Database.Models;
 using LorlaNor.Enums;
-using LorlaNor.Models;
 using LorlaNor.Services.Interface;
 using LorlaNor.Utils;
 using LorlaNor.ViewModels.Base;
-using LorlaNor.Views.Popups;
+using LorlaNor.Views.Login;
+using LorlaNor.Views.StartUp;
+using LorlaNor.Views.Dashboard;
 
 namespace LorlaNor.ViewModels.Login
 {

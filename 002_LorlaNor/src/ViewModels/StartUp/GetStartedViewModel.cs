@@ -119,7 +119,7 @@ namespace LorlaNor.ViewModels.StartUp
             {
                 // Returns true when the device is offline and the dialog has already been shown,
                 // so no browser is opened.
-                if (await AppUtils.CheckAndDisplayOfflineDialog(EssentialService, PageDialogService))
+                if (await AppUtils.CheckAndDisplayOfflineDialog(EssentialService, PageDialogService, "LorlaNor", "OK", "You cannot access this feature as there is no internet connection."))
                     return;
 
                 await EssentialService.OpenBrowserAsync("https://www.vendor.example/privacy-policy/");
@@ -134,7 +134,7 @@ namespace LorlaNor.ViewModels.StartUp
         {
             try
             {
-                if (await AppUtils.CheckAndDisplayOfflineDialog(EssentialService, PageDialogService))
+                if (await AppUtils.CheckAndDisplayOfflineDialog(EssentialService, PageDialogService, "LorlaNor", "OK", "You cannot access this feature as there is no internet connection."))
                     return;
 
                 await EssentialService.OpenBrowserAsync("https://www.vendor.example/terms-of-use/");

@@ -87,8 +87,8 @@ namespace LorlaNor.Views.CustomControls
             var stackLayout = new StackLayout { Children = { DatePicker, TimePicker } };
             Content = stackLayout;
 
-            DatePicker.SetBinding(DatePicker.DateProperty, p => p._date);
-            TimePicker.SetBinding(TimePicker.TimeProperty, p => p._time);
+            DatePicker.SetBinding(DatePicker.DateProperty, new Binding("DateTimeValue.Date", BindingMode.OneWay));
+            TimePicker.SetBinding(TimePicker.TimeProperty, new Binding("DateTimeValue.TimeOfDay", BindingMode.OneWay));
 
             TimePicker.Unfocused += (sender, args) =>
             {

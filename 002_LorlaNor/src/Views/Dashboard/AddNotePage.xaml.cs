@@ -30,6 +30,7 @@ public partial class AddNotePage : ContentPage
 		// Needs the BindingContext set during InitializeComponent, since the cast yields null
 		// otherwise and this line throws before the picker is wired.
 		this.dateTimePicker.UpdateValueCommand = (this.BindingContext as AddNotePageViewModel).UpdateDateTimeValueCommand;
+		this.tagsList.ItemTemplate = CreateTagTemplate();
 	}
 
 	#endregion
@@ -57,6 +58,12 @@ public partial class AddNotePage : ContentPage
 		// Subscribing only while visible lets the view model open the date picker just when this
 		// page is on screen.
 		MessagingCenter.Subscribe<AddNotePageViewModel>(this, "DateTimePicker", FocusDateTimePicker);
+	}
+	protected override bool OnBackButtonPressed()
+	{
+		// Hardware back goes through the view model, which asks before changes are lost.
+		(this.BindingContext as AddNotePageViewModel)?.BackButtonPressCommand.Execute(null);
+		return true;
 	}
 	protected override void OnDisappearing()
 	{

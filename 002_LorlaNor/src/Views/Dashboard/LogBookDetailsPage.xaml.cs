@@ -1,14 +1,8 @@
 using LorlaNor.Constants;
-using LorlaNor.Utilities.Rio;
-using LorlaNor.Utilities;
 using Xamarin.Forms.Xaml;
-using LorlaNor.Views.Metrics;
-using LorlaNor.ViewModels;
 using LorlaNor.ViewModels.Dashboard;
 using FFImageLoading.Svg.Forms;
-using ONE.Models.CSharp.Constants;
 using Xamarin.Forms;
-using static LorlaNor.Utilities.Rio.PopupUtil;
 
 namespace LorlaNor.Views.Dashboard
 {
@@ -18,6 +12,38 @@ namespace LorlaNor.Views.Dashboard
         public LogBookDetailsPage()
         {
             InitializeComponent();
+            // The notes are listed with the note row built by the loader in LogBookDetailsPage.g.cs.
+            var noteLoader = new g { root = this };
+            var noteTemplate = new DataTemplate(noteLoader.LoadDataTemplate);
+            noteLoader.parentValues = new object[] { noteTemplate, notesList, this };
+            notesList.ItemTemplate = noteTemplate;
+        }
+
+        protected override bool OnBackButtonPressed()
+        {
+            // Hardware back goes through the view model, like the back arrow.
+            (BindingContext as LogBookDetailsPageViewModel)?.BackButtonPressCommand.Execute(null);
+            return true;
+        }
+
+        private sealed partial class g
+        {
+            internal object[] parentValues;
+            internal LogBookDetailsPage root;
+        }
+
+        /// <summary>
+        /// Tag row loader of the note template; the row is the one CreateTagItemTemplate builds.
+        /// </summary>
+        private sealed class h
+        {
+            internal object[] parentValues;
+            internal LogBookDetailsPage root;
+
+            internal object LoadDataTemplate()
+            {
+                return root.CreateTagItemTemplate().CreateContent();
+            }
         }
 
         private DataTemplate CreateTagItemTemplate()

@@ -1,4 +1,6 @@
 using Xamarin.Forms;
+using LorlaNor.Enums;
+using LorlaNor.UIModels.Dashboard;
 using LorlaNor.Views.Dashboard.SpreadsheetTemplates;
 
 namespace LorlaNor.Views.Dashboard {
@@ -27,6 +29,31 @@ namespace LorlaNor.Views.Dashboard {
         
         private static DataTemplate CreateRadioTemplate() {
             return new DataTemplate(() => new RadioTemplateView());
+        }
+        
+        /// <summary>
+        /// Chooses each column's cell by its TemplateType; the page's column list uses it.
+        /// </summary>
+        public static DataTemplateSelector ColumnTemplateSelector { get; } = new ColumnTemplateSelectorByType();
+        
+        private sealed class ColumnTemplateSelectorByType : DataTemplateSelector {
+            private readonly DataTemplate entryTemplate = CreateEntryTemplate();
+            private readonly DataTemplate pickerTemplate = CreatePickerTemplate();
+            private readonly DataTemplate customPickerTemplate = CreateCustomPickerTemplate();
+            private readonly DataTemplate radioTemplate = CreateRadioTemplate();
+            
+            protected override DataTemplate OnSelectTemplate(object item, BindableObject container) {
+                switch ((item as WSRowModel)?.TemplateType) {
+                    case WSDefinitionControlType.PickerType:
+                        return pickerTemplate;
+                    case WSDefinitionControlType.CustomPickerType:
+                        return customPickerTemplate;
+                    case WSDefinitionControlType.RadioType:
+                        return radioTemplate;
+                    default:
+                        return entryTemplate;
+                }
+            }
         }
     }
 }

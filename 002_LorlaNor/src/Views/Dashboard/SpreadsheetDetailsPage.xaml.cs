@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 namespace LorlaNor.Views.Dashboard
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Views/Dashboard/SpreadsheetDetailsPage.xaml")]
     public partial class SpreadsheetDetailsPage : ContentPage
     {
         public SpreadsheetDetailsPage()
@@ -93,6 +92,13 @@ namespace LorlaNor.Views.Dashboard
               "DatePickerUnfocus_UWP",
               UnfocusDatePicker_UWP);
             #endregion
+        }
+
+        protected override bool OnBackButtonPressed()
+        {
+            // Hardware back goes through the view model, which asks before unsaved edits are lost.
+            (BindingContext as SpreadsheetDetailsPageViewModel)?.BackButtonPressCommand.Execute(null);
+            return true;
         }
 
         protected override void OnDisappearing()

@@ -12,18 +12,12 @@ using Xamarin.Forms.Xaml;
 
 namespace LorlaNor.Views.Dashboard
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SpreadsheetPage : ContentPage
     {
         private CustomSearchBar searchBar;
         private BorderlessPicker picker;
         private TabHostView TabHost;
         private ViewSwitcher Switcher;
-
-        public SpreadsheetPage()
-        {
-            InitializeComponent();
-        }
 
         private void InitializeComponent()
         {

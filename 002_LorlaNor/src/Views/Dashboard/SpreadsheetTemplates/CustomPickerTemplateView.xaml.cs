@@ -3,8 +3,16 @@ using Xamarin.Forms.Xaml;
 
 namespace LorlaNor.Views.Dashboard.SpreadsheetTemplates
 {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CustomPickerTemplateView : ContentView
     {
+        public CustomPickerTemplateView()
+        {
+            InitializeComponent();
+            BindableLayout.SetItemTemplate(dropDownItems, CreateDropDownItemTemplate());
+            BindableLayout.SetItemTemplate(lastEntriesItems, CreateLastEntryTemplate());
+        }
+
         private DataTemplate CreateDropDownItemTemplate()
         {
             return new DataTemplate(() =>

@@ -6,9 +6,21 @@ namespace LorlaNor.Views.Dashboard.SpreadsheetTemplates {
     using Xamarin.Forms.Internals;
     
     
+    [global::Xamarin.Forms.Xaml.XamlCompilation(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
     public partial class EntryTemplateView : global::Xamarin.Forms.ContentView {
         
+        public EntryTemplateView() {
+            InitializeComponent();
+            // The last entries of the column are listed with the row built by TemplateLoader.
+            TemplateLoader lastEntryTemplateLoader = new TemplateLoader();
+            DataTemplate lastEntryTemplate = new DataTemplate(lastEntryTemplateLoader.LoadDataTemplate);
+            lastEntryTemplateLoader.parentValues = new object[] { lastEntryTemplate, lastEntriesItems, parentGrid, this };
+            BindableLayout.SetItemTemplate(lastEntriesItems, lastEntryTemplate);
+        }
+        
         private sealed partial class TemplateLoader {
+            
+            internal object[] parentValues;
             
             internal object LoadDataTemplate() {
                 Grid grid = new Grid();
@@ -60,9 +72,9 @@ namespace LorlaNor.Views.Dashboard.SpreadsheetTemplates {
                 if (parentValues != null)
                     candidates.AddRange(parentValues);
                 foreach (object candidate in candidates) {
-                    // IsResourcesCreated is checked first so the lookup does not create an empty
-                    // Resources dictionary on elements that never had one.
-                    if (candidate is IResourcesProvider provider && provider.IsResourcesCreated && provider.Resources.TryGetValue(key, out object value))
+                    // Visual elements carry their own resources; reading Resources creates an empty
+                    // dictionary on elements that never had one.
+                    if (candidate is VisualElement element && element.Resources.TryGetValue(key, out object value))
                         return value;
                     if (candidate is ResourceDictionary dictionary && dictionary.TryGetValue(key, out value))
                         return value;

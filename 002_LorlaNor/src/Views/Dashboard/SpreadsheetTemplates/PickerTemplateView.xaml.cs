@@ -1,11 +1,3 @@
-using Plugin.Fingerprint.Abstractions;
-using Prism.Ioc;
-using LorlaNor.ExceptionManager;
-using LorlaNor.Messenger;
-using LorlaNor.Models;
-using LorlaNor.Services;
-using LorlaNor.ViewModels.OUMP;
-using LorlaNor.Views.CustomControls;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

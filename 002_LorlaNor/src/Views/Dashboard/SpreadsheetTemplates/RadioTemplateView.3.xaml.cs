@@ -10,11 +10,11 @@ namespace LorlaNor.Views.Dashboard.SpreadsheetTemplates
 		/// Builds one radio button per item for the sheet's data template; parentValues and root
 		/// must be set before LoadDataTemplate runs.
 		/// </summary>
-		private sealed class RadioButtonTemplateLoader
+		private sealed class RadioButtonItemTemplateLoader
 		{
 			internal object[] parentValues;
 			internal RadioTemplateView root;
-			public RadioButtonTemplateLoader() {}
+			public RadioButtonItemTemplateLoader() {}
 
 			internal object LoadDataTemplate()
 			{
@@ -62,13 +62,6 @@ namespace LorlaNor.Views.Dashboard.SpreadsheetTemplates
 				}
 				throw new KeyNotFoundException($"StaticResource not found for key {key}");
 			}
-		}
-
-		private sealed partial class SecondTemplateLoader
-		{
-			internal object[] parentValues;
-			internal RadioTemplateView root;
-			public SecondTemplateLoader() {}
 		}
 	}
 }

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace LorlaNor.Views.Dashboard.SpreadsheetTemplates
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class RadioTemplateView : ContentView
     {
         private DataTemplate CreateLastValueTemplate()

@@ -11,6 +11,13 @@ namespace LorlaNor.Views.Dashboard.SpreadsheetTemplates
 
     public partial class RadioTemplateView : ContentView
     {
+        private Grid parentGrid;
+        private Rectangle topSeparator;
+        private Label label;
+        private StackLayout RadioButtonsStackLayout;
+        private Grid lastEntriesGrid;
+        private Rectangle bottomSeparator;
+
         /// <summary>
         /// Resources are assigned before any FindStaticResource call, so later lookups can see
         /// "RadioButtonTemplate".
@@ -40,9 +47,7 @@ namespace LorlaNor.Views.Dashboard.SpreadsheetTemplates
             bottomSeparator.StyleId = "bottomSeparator";
 
             var resources = new ResourceDictionary();
-            var radioButtonTemplateLoader = new RadioButtonTemplateLoader { root = this };
-            var radioButtonTemplate = new ControlTemplate(radioButtonTemplateLoader.LoadDataTemplate);
-            radioButtonTemplateLoader.parentValues = new object[] { radioButtonTemplate, resources, this };
+            var radioButtonTemplate = new ControlTemplate(LoadRadioItemTemplate);
             resources.Add("RadioButtonTemplate", radioButtonTemplate);
             Resources = resources;
 
@@ -217,9 +222,7 @@ namespace LorlaNor.Views.Dashboard.SpreadsheetTemplates
             var lastEntriesItems = new StackLayout();
             lastEntriesItems.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("LastEntriesItemSource", BindingMode.TwoWay));
             lastEntriesItems.Orientation = StackOrientation.Vertical;
-            var lastEntryItemTemplateLoader = new LastEntryItemTemplateLoader { root = this };
-            var lastEntryItemTemplate = new DataTemplate(lastEntryItemTemplateLoader.LoadDataTemplate);
-            lastEntryItemTemplateLoader.parentValues = new object[] { lastEntryItemTemplate, lastEntriesItems, lastEntriesContent, lastEntriesFrame, lastEntriesShadows, lastEntriesGrid, parentGrid, this };
+            var lastEntryItemTemplate = CreateLastValueTemplate();
             BindableLayout.SetItemTemplate(lastEntriesItems, lastEntryItemTemplate);
             lastEntriesContent.Children.Add(lastEntriesItems);
 
@@ -262,8 +265,8 @@ namespace LorlaNor.Views.Dashboard.SpreadsheetTemplates
         }
 
         /// <summary>
-        /// Looks in the view's own dictionary first, then the application's; the application
-        /// indexer throws KeyNotFoundException when the key is in neither.
+        /// Looks in the view's own dictionary first, then the application's with its merged sets;
+        /// throws KeyNotFoundException when the key is in neither.
         /// </summary>
         private object FindStaticResource(string key)
         {
@@ -272,7 +275,7 @@ namespace LorlaNor.Views.Dashboard.SpreadsheetTemplates
                 return value;
             }
 
-            return Application.Current.Resources[key];
+            return Application.Current.Resources.TryGetValue(key, out value) ? value : throw new System.Collections.Generic.KeyNotFoundException(key);
         }
     }
 }

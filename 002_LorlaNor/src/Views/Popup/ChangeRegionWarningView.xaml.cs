@@ -8,7 +8,6 @@ namespace LorlaNor.Views.Popup {
     using System.Xml.Serialization;
     
     
-    [global::Xamarin.Forms.Xaml.XamlFilePathAttribute("Views/Popup/ChangeRegionWarningView.xaml")]
     public partial class ChangeRegionWarningView : global::Rg.Plugins.Popup.Pages.PopupPage {
         
         public ChangeRegionWarningView() {
