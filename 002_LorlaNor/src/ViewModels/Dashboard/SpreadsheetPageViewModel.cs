@@ -367,8 +367,12 @@ namespace LorlaNor.ViewModels.Dashboard
         TryShowLoading();
         _firebaseAnalyticsService.SendEvent(StringConstants.SPREADSHEETS_TYPE_TOGGLE_EVENT);
         var index = SelectedViewModelIndex;
-        await _worksheetService.DeleteAllLastSelectedWsTypeFromDbByUserId(EssentialService.UserId);
-        await _worksheetService.InsertOrReplaceLastSelectedWsTypeAsync(EssentialService.UserId, TabWorksheetTypes[index], index);
+        // Only worksheet tabs are stored: the store takes a worksheet type, which the logbooks lack.
+        if (index != LogBooksTabIndex)
+        {
+          await _worksheetService.DeleteAllLastSelectedWsTypeFromDbByUserId(EssentialService.UserId);
+          await _worksheetService.InsertOrReplaceLastSelectedWsTypeAsync(EssentialService.UserId, TabWorksheetTypes[index], index);
+        }
         await LoadListsAsync();
       }
       catch (Exception ex)

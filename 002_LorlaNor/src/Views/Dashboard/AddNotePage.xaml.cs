@@ -59,12 +59,6 @@ public partial class AddNotePage : ContentPage
 		// page is on screen.
 		MessagingCenter.Subscribe<AddNotePageViewModel>(this, "DateTimePicker", FocusDateTimePicker);
 	}
-	protected override bool OnBackButtonPressed()
-	{
-		// Hardware back goes through the view model, which asks before changes are lost.
-		(this.BindingContext as AddNotePageViewModel)?.BackButtonPressCommand.Execute(null);
-		return true;
-	}
 	protected override void OnDisappearing()
 	{
 		base.OnDisappearing();

@@ -190,7 +190,7 @@ namespace LorlaNor.Views.Dashboard
                         return value;
                     }
                 }
-                return Application.Current.Resources[key];
+                return Application.Current.Resources.TryGetValue(key, out var applicationValue) ? applicationValue : throw new System.Collections.Generic.KeyNotFoundException(key);
             }
         }
     }

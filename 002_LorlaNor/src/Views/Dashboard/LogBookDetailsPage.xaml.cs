@@ -19,13 +19,6 @@ namespace LorlaNor.Views.Dashboard
             notesList.ItemTemplate = noteTemplate;
         }
 
-        protected override bool OnBackButtonPressed()
-        {
-            // Hardware back goes through the view model, like the back arrow.
-            (BindingContext as LogBookDetailsPageViewModel)?.BackButtonPressCommand.Execute(null);
-            return true;
-        }
-
         private sealed partial class g
         {
             internal object[] parentValues;
@@ -93,9 +86,9 @@ namespace LorlaNor.Views.Dashboard
             // app-wide entry with the same name.
             if (Resources != null && Resources.TryGetValue(key, out var value))
                 return value;
-            // The dictionary indexer throws KeyNotFoundException when the key is missing at both
+            // The lookup includes merged dictionaries and throws KeyNotFoundException when the key is missing at both
             // levels, and the callers' casts throw if the stored value has a different type.
-            return Application.Current.Resources[key];
+            return Application.Current.Resources.TryGetValue(key, out var applicationValue) ? applicationValue : throw new System.Collections.Generic.KeyNotFoundException(key);
         }
     }
 }

@@ -94,13 +94,6 @@ namespace LorlaNor.Views.Dashboard
             #endregion
         }
 
-        protected override bool OnBackButtonPressed()
-        {
-            // Hardware back goes through the view model, which asks before unsaved edits are lost.
-            (BindingContext as SpreadsheetDetailsPageViewModel)?.BackButtonPressCommand.Execute(null);
-            return true;
-        }
-
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
