@@ -147,11 +147,12 @@ namespace Prism.Navigation
             var navigationPage = from.Parent as NavigationPage
                 ?? throw new InvalidOperationException($"{from.GetType().Name} is not in a NavigationPage to push onto.");
             var toDrop = navigationPage.Navigation.NavigationStack.Reverse().SkipWhile(x => x != from).Take(dropped).ToList();
+            var left = PageUtilities.GetVisiblePage();
 
             var created = new List<Page>();
             var popup = await AddPagesAsync(navigationPage, segments, p, created);
 
-            Invoke<INavigatedAware>(PageUtilities.GetVisiblePage(), x => x.OnNavigatedFrom(p));
+            Invoke<INavigatedAware>(left, x => x.OnNavigatedFrom(p));
             if (popup != null)
                 await PopupNavigation.Instance.PushAsync(popup);
 
@@ -254,14 +255,18 @@ namespace Prism.Navigation
             });
         }
 
-        /// <summary>Calls action on the page and on its view model, when they implement T.</summary>
+        /// <summary>
+        /// Calls action on the page and on its own view model (not one inherited from its parent,
+        /// which gets the call as that parent's), when they implement T.
+        /// </summary>
         internal static void Invoke<T>(Page page, Action<T> action) where T : class
         {
             if (page == null)
                 return;
             if (page is T view)
                 action(view);
-            if (page.BindingContext is T viewModel && !ReferenceEquals(viewModel, page))
+            if (page.BindingContext is T viewModel && !ReferenceEquals(viewModel, page)
+                && !ReferenceEquals(viewModel, page.Parent?.BindingContext))
                 action(viewModel);
         }
     }

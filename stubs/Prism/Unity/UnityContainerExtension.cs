@@ -4,6 +4,7 @@ using System;
 using Prism.Ioc;
 using Prism.Mvvm;
 using Unity;
+using Unity.Injection;
 using Unity.Lifetime;
 using Unity.Resolution;
 using Xamarin.Forms;
@@ -45,7 +46,12 @@ namespace Prism.Unity
 
         public IContainerRegistry RegisterForNavigation<TView>(string name = null) where TView : Page
         {
-            Instance.RegisterType(typeof(object), typeof(TView), name ?? typeof(TView).Name);
+            // A page with a parameterless constructor is made with it (Unity would otherwise pick
+            // NavigationPage(Page root) and make an empty root page).
+            var members = typeof(TView).GetConstructor(Type.EmptyTypes) != null
+                ? new InjectionMember[] { new InjectionConstructor() }
+                : new InjectionMember[0];
+            Instance.RegisterType(typeof(object), typeof(TView), name ?? typeof(TView).Name, members);
             return this;
         }
 

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Rg.Plugins.Popup.Pages;
-using Xamarin.Forms;
 
 namespace Rg.Plugins.Popup.Services
 {
@@ -52,9 +51,7 @@ namespace Rg.Plugins.Popup.Services
             if (_stack.Contains(page))
                 throw new InvalidOperationException("The popup is already shown.");
 
-            // The popup lives beside the main page, so it finds the application's resources; the
-            // page below gets no Disappearing, as on a phone.
-            page.Parent = Application.Current;
+            // The page below gets no Disappearing: it stays on screen under the popup.
             _stack.Add(page);
             page.SendAppearing();
             return Task.CompletedTask;
@@ -73,7 +70,6 @@ namespace Rg.Plugins.Popup.Services
                 throw new InvalidOperationException("The popup is not shown.");
 
             page.SendDisappearing();
-            page.Parent = null;
             Popped?.Invoke(this, new PopupNavigationEventArgs(page));
             return Task.CompletedTask;
         }
