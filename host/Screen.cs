@@ -169,7 +169,7 @@ namespace LorlaNor.Host
                 case TimePicker t: line = Number(t) + "time " + new DateTime(t.Time.Ticks).ToString("HH:mm"); inside = false; break;
                 case RadioButton r: line = Number(r) + "radio " + (r.IsChecked ? "(o) " : "( ) ") + (r.Content as string ?? ""); inside = r.Content is View; break;
                 case ActivityIndicator a: if (!a.IsRunning) return; line = "(busy)"; inside = false; break;
-                case Image i: if (!tap) return; line = "image " + Source(i.Source); inside = false; break;
+                case Image i: if (!tap && !(i.Parent is View pv && pv.GestureRecognizers.OfType<TapGestureRecognizer>().Any())) return; line = "image " + Source(i.Source); inside = false; break;
                 case ListView lv: ShowList(lv); return;
                 case ItemsView iv: ShowItems(iv); return;
             }

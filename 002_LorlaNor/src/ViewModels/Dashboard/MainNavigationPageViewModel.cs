@@ -230,7 +230,7 @@ namespace LorlaNor.ViewModels.Dashboard
 
         private async Task OnChangeRegionCommandExecuted()
         {
-            await NavigationService.NavigateAsync("/MainNavigationPage/NavigationPage/ChangeRegionWarningView");
+            await NavigationService.NavigateAsync("/MainNavigationPage/NavigationPage/SpreadsheetPage/ChangeRegionWarningView");
         }
 
         private async Task OnPrivacyPolicyCommandExecuted()
