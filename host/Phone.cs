@@ -34,6 +34,8 @@ namespace LorlaNor.Host
         {
             Platform.Init();
             last?.Stop();
+            // Each start is a launch of its own (a restart in the same process too).
+            Xamarin.Essentials.VersionTracking.Track();
             var phone = last = new Phone(output ?? Console.Out);
             Platform.UriOpened = uri => phone.Print("* browser: " + uri);
             HostInitializer.Print = phone.Print;
@@ -47,8 +49,14 @@ namespace LorlaNor.Host
             return phone;
         }
 
-        /// <summary>Stops listening for alerts (done by the next Start); the Xamarin.Forms platform stays set up.</summary>
-        public void Stop() => MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
+        /// <summary>Closes the app as the phone does (its pages disappear, it sleeps) and stops listening
+        /// for alerts (done by the next Start); the Xamarin.Forms platform stays set up.</summary>
+        public void Stop()
+        {
+            MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
+            Screen.Close();
+            App.SendSleep();
+        }
 
         void Print(string line) => Out.WriteLine(line);
 

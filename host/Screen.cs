@@ -84,6 +84,13 @@ namespace LorlaNor.Host
             return gone.Count + come.Count > 0;
         }
 
+        /// <summary>The app leaves the screen: every shown page disappears.</summary>
+        public void Close()
+        {
+            foreach (var p in Enumerable.Reverse(shown)) p.SendDisappearing();
+            shown.Clear();
+        }
+
         void Attach(Element e)
         {
             if (e is VisualElement v && !attached.TryGetValue(v, out _))
