@@ -169,7 +169,7 @@ namespace LorlaNor.Host
                 case TimePicker t: line = Number(t) + "time " + new DateTime(t.Time.Ticks).ToString("HH:mm"); inside = false; break;
                 case RadioButton r: line = Number(r) + "radio " + (r.IsChecked ? "(o) " : "( ) ") + (r.Content as string ?? ""); inside = r.Content is View; break;
                 case ActivityIndicator a: if (!a.IsRunning) return; line = "(busy)"; inside = false; break;
-                case Image i: if (!tap) return; line = "image " + Source(i.Source); inside = false; break;
+                case Image i: line = "image " + Source(i.Source); if (!tap && line == "image ") return; inside = false; break;
                 case ListView lv: ShowList(lv); return;
                 case ItemsView iv: ShowItems(iv); return;
             }
@@ -250,7 +250,8 @@ namespace LorlaNor.Host
         void ShowItem(ItemsView iv, object value, int index)
         {
             var selectable = iv is SelectableItemsView s && s.SelectionMode != SelectionMode.None;
-            if (selectable) { Line(Number(new Item { List = iv, Value = value, Index = index }) + "item"); depth++; }
+            var chosen = iv is SelectableItemsView m && m.SelectionMode == SelectionMode.Multiple && m.SelectedItems.Contains(value) ? " (selected)" : "";
+            if (selectable) { Line(Number(new Item { List = iv, Value = value, Index = index }) + "item" + chosen); depth++; }
             ShowExtra(iv, value, iv.ItemTemplate);
             if (selectable) depth--;
         }

@@ -146,7 +146,12 @@ namespace ONE
             foreach (var e in seed["logbookEntries"])
             {
                 var at = ParseUtc((string)e["at"]);
-                AddEntry((string)e["logbook"], (string)e["note"], at, e["tags"].ToObject<string[]>(), (string)e["by"], at);
+                var note = AddEntry((string)e["logbook"], (string)e["note"], at, e["tags"].ToObject<string[]>(), (string)e["by"], at);
+                if (e["editedBy"] != null)
+                {
+                    note.RecordAuditInfo.ModifiedById = (string)e["editedBy"];
+                    note.RecordAuditInfo.ModifiedOn = ParseUtc((string)e["editedAt"]).ToJsonTicksDateTime();
+                }
             }
             foreach (var r in seed["rows"])
             {
