@@ -115,15 +115,13 @@ namespace Xamarin.Essentials
 
     /// <summary>
     /// The versions launched so far are kept in the preferences file. The first use in a data
-    /// folder by an app instance (or after CurrentVersion changes) counts as this launch, so an app
-    /// started again in the same process is a new launch; Track() records another.
+    /// folder (or after CurrentVersion changes) counts as this launch; Track() records another.
     /// </summary>
     public static class VersionTracking
     {
         private const string VersionsKey = "VersionTracking.Versions";
         private static readonly object Gate = new object();
         private static string _trackedFor;
-        private static object _trackedApp;
         private static string _currentVersion;
         private static bool _isFirstLaunchEver;
         private static bool _isFirstLaunchForCurrentBuild;
@@ -161,7 +159,6 @@ namespace Xamarin.Essentials
             {
                 var version = CurrentVersion ?? string.Empty;
                 _trackedFor = FileStore.Folder + "|" + version;
-                _trackedApp = Forms.Application.Current;
                 FileStore.Update(FileStore.PreferencesFile, values =>
                 {
                     var versions = values.TryGetValue(VersionsKey, out var list) ? list.Split('|').ToList() : new List<string>();
@@ -180,7 +177,7 @@ namespace Xamarin.Essentials
         {
             lock (Gate)
             {
-                if (_trackedFor != FileStore.Folder + "|" + (CurrentVersion ?? string.Empty) || _trackedApp != Forms.Application.Current)
+                if (_trackedFor != FileStore.Folder + "|" + (CurrentVersion ?? string.Empty))
                 {
                     Track();
                 }
