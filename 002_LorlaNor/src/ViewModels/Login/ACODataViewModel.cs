@@ -49,8 +49,8 @@ namespace LorlaNor.ViewModels.Login
 
 
         /// <summary>
-        /// Cancelled when the network drops, but no call in this class passes its token to the
-        /// caching services.
+        /// Cancelled when the network drops: the load then ends without going on to the
+        /// spreadsheet page. No call in this class passes its token to the caching services.
         /// </summary>
         private readonly CancellationTokenSource _cancellationTokenSource = new CancellationTokenSource();
 
@@ -72,7 +72,7 @@ namespace LorlaNor.ViewModels.Login
         /// Only reacts when the device has gone offline; regaining the network sends no message to
         /// the user.
         /// </summary>
-        private async Task HandleCachingOperationsOnNetworkChanged(ViewModelBase viewModelBase)
+        private async Task HandleCachingOperationsOnNetworkChanged(App app)
         {
             try
             {
@@ -188,6 +188,7 @@ namespace LorlaNor.ViewModels.Login
                     
                     // The cached flag, sync time and navigation are only reached after every load
                     // step succeeded.
+                    if (_cancellationTokenSource.IsCancellationRequested) return;
                     await MainThread.InvokeOnMainThreadAsync(async () =>
                     {
                         await rioDatabase.UpdateDataCachedStatus(EssentialService.UserId);
@@ -231,7 +232,7 @@ namespace LorlaNor.ViewModels.Login
             base.OnAppearing();
             // Subscribed on appearing and removed on disappearing so a hidden page neither cancels
             // loading nor updates its status.
-            MessagingCenter.Subscribe<ViewModelBase>(this, "NetworkChanged", async (obj) => 
+            MessagingCenter.Subscribe<App>(this, "NetworkChanged", async (obj) => 
             {
                 await HandleCachingOperationsOnNetworkChanged(obj);
             });
@@ -246,7 +247,7 @@ namespace LorlaNor.ViewModels.Login
         public override void OnDisappearing()
         {
             base.OnDisappearing();
-            MessagingCenter.Unsubscribe<ViewModelBase>(this, "NetworkChanged");
+            MessagingCenter.Unsubscribe<App>(this, "NetworkChanged");
             MessagingCenter.Unsubscribe<IOperationCacheService, OperationCacheUIModel>(this, "OperationCacheCountInfo");
         }
 
