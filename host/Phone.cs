@@ -47,8 +47,13 @@ namespace LorlaNor.Host
             return phone;
         }
 
-        /// <summary>Stops listening for alerts (done by the next Start); the Xamarin.Forms platform stays set up.</summary>
-        public void Stop() => MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
+        /// <summary>Stops listening for alerts and sends the app to sleep, as the phone does before it
+        /// ends the app (done by the next Start); the Xamarin.Forms platform stays set up.</summary>
+        public void Stop()
+        {
+            MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
+            App?.SendSleep();
+        }
 
         void Print(string line) => Out.WriteLine(line);
 

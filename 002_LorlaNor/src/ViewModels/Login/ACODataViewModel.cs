@@ -203,6 +203,8 @@ namespace LorlaNor.ViewModels.Login
                 catch (Exception exception)
                 {
                     MobileLogService.TrackError(GetType().Name, exception);
+                    // A network drop already told the user and went back.
+                    if (_cancellationTokenSource.IsCancellationRequested) return;
 
                     if(EssentialService.IsOfflineMode())
                     {
