@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
+using LorlaNor.Database;
 using LorlaNor.Services.Interface;
 using LorlaNor.UIModels.Dashboard;
+using Prism.Unity;
+using Unity;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xunit;
@@ -97,6 +101,25 @@ namespace LorlaNor.Tests
             Do("menu");
             Tap("Refresh data");
             AssertLogged("There is offline data to send. Send it before refreshing.");
+            Assert.DoesNotContain("! alert waiting", Screen);
+        }
+
+        [Fact]
+        public void RefreshIsRefusedWithLessThanAnHourOfSessionLeft()
+        {
+            SignIn();
+            var container = ((UnityContainerExtension)((App)Phone.App).Container).Instance;
+            var db = container.Resolve<IDatabase>();
+            var region = container.Resolve<IEssentialService>().CurrentEnvironementName;
+            Task.Run(async () =>
+            {
+                var login = await db.GetLastLoggedInUserInfo(region);
+                login.TokenExpiresIn = DateTime.Now.AddMinutes(30).ToString("MM/dd/yyyy HH:mm:ss");
+                await db.UpdateOrCreateLoginInfoAsync(login);
+            }).Wait();
+            Do("menu");
+            Tap("Refresh data");
+            AssertLogged("Your session ends within the hour. Sign in again before refreshing.");
             Assert.DoesNotContain("! alert waiting", Screen);
         }
 
