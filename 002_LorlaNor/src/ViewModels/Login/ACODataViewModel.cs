@@ -187,7 +187,7 @@ namespace LorlaNor.ViewModels.Login
                     }
                     
                     // The cached flag, sync time and navigation are only reached after every load
-                    // step succeeded.
+                    // step succeeded, unless the network dropped meanwhile.
                     if (_cancellationTokenSource.IsCancellationRequested) return;
                     await MainThread.InvokeOnMainThreadAsync(async () =>
                     {
