@@ -89,9 +89,6 @@ namespace LorlaNor
             containerRegistry.RegisterForNavigation<SheetMeasurementsView>();
             containerRegistry.RegisterForNavigation<ShowNoteView>();
             containerRegistry.RegisterForNavigation<TermsOfUseAcceptanceView>();
-
-            // Screens whose XAML was written separately: comment out if their views are excluded
-            // from the build again.
             containerRegistry.RegisterForNavigation<SpreadsheetDetailsPage>();
             containerRegistry.RegisterForNavigation<LogBookDetailsPage>();
             containerRegistry.RegisterForNavigation<AddNotePage>();
