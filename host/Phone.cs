@@ -146,7 +146,10 @@ namespace LorlaNor.Host
                 case ToolbarItem t: ((IMenuItemController)t).Activate(); break;
                 case CheckBox c: c.IsChecked = !c.IsChecked; break;
                 case Switch s: s.IsToggled = !s.IsToggled; break;
-                case RadioButton r: r.IsChecked = true; break;
+                case RadioButton r: // a tap lands on its control template's views first
+                    foreach (var g in TapsIn(r)) g.Item1.SendTapped(g.Item2);
+                    r.IsChecked = true;
+                    break;
                 case InputView _: case Picker _: case DatePicker _: case TimePicker _: Screen.Focus((VisualElement)target, true); break;
                 case Screen.Item item when item.List is ListView lv:
                     if (item.Group >= 0) lv.NotifyRowTapped(item.Group, item.Index, item.Cell);
@@ -166,6 +169,9 @@ namespace LorlaNor.Host
             }
             return null;
         }
+
+        static IEnumerable<(TapGestureRecognizer, View)> TapsIn(Element e) =>
+            ((IElementController)e).LogicalChildren.SelectMany(c => (c is View v ? v.GestureRecognizers.OfType<TapGestureRecognizer>().Select(g => (g, v)) : Enumerable.Empty<(TapGestureRecognizer, View)>()).Concat(TapsIn(c))).ToList();
 
         string Type(object target, string text)
         {

@@ -167,9 +167,10 @@ namespace LorlaNor.Host
                 case Switch s: line = Number(s) + "switch " + (s.IsToggled ? "on" : "off"); inside = false; break;
                 case DatePicker d: line = Number(d) + "date " + d.Date.ToString("yyyy-MM-dd"); inside = false; break;
                 case TimePicker t: line = Number(t) + "time " + new DateTime(t.Time.Ticks).ToString("HH:mm"); inside = false; break;
-                case RadioButton r: line = Number(r) + "radio " + (r.IsChecked ? "(o) " : "( ) ") + (r.Content as string ?? ""); inside = r.Content is View; break;
+                case RadioButton r: line = Number(r) + "radio " + (r.IsChecked ? "(o) " : "( ) ") + (r.Content as string ?? TemplateText(r)); inside = r.Content is View; break;
+                case Microcharts.Forms.ChartView cv: line = "chart" + (cv.Chart is Microcharts.LineChart ? " (line)" : "") + ": " + string.Join(" ", cv.Chart?.Entries.Select(x => x.ValueLabel ?? x.Value?.ToString()) ?? Array.Empty<string>()); inside = false; break;
                 case ActivityIndicator a: if (!a.IsRunning) return; line = "(busy)"; inside = false; break;
-                case Image i: if (!tap) return; line = "image " + Source(i.Source); inside = false; break;
+                case Image i: if (i.Source == null) return; line = "image " + Source(i.Source); inside = false; break; // icons tell states too
                 case ListView lv: ShowList(lv); return;
                 case ItemsView iv: ShowItems(iv); return;
             }
@@ -178,6 +179,10 @@ namespace LorlaNor.Host
             if (inside) foreach (var child in ((IElementController)e).LogicalChildren.ToList()) Show(child);
             if (line != null) depth--;
         }
+
+        // A radio button drawn by its control template: the texts of the template's labels.
+        static string TemplateText(Element e) =>
+            string.Join(" ", ((IElementController)e).LogicalChildren.Select(c => c is Label l ? l.Text : TemplateText(c)).Where(t => !string.IsNullOrEmpty(t)));
 
         static string Hint(string placeholder) => string.IsNullOrEmpty(placeholder) ? "" : " (" + placeholder + ")";
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Windows.Input;
 using LorlaNor.Enums;
 using LorlaNor.UIModels.Base;
 using LorlaNor.UIModels.Rows;
@@ -34,7 +35,12 @@ namespace LorlaNor.UIModels.Dashboard
 
         public string LocalizationDisplayUnit { get; set; }
 
-        public string FormattedColumnWithUnitHint { get; set; }
+        private string _formattedColumnWithUnitHint;
+        public string FormattedColumnWithUnitHint
+        {
+            get => _formattedColumnWithUnitHint;
+            set => SetPropertyValue(ref _formattedColumnWithUnitHint, value);
+        }
 
         public string TwinReferenceId { get; set; }
 
@@ -80,7 +86,19 @@ namespace LorlaNor.UIModels.Dashboard
 
         public double? NumericValue { get; set; }
 
-        public string Note { get; set; }
+        private string _note;
+        /// <summary>
+        /// A cell has a note while its text is not empty, so Add/Edit note follow it.
+        /// </summary>
+        public string Note
+        {
+            get => _note;
+            set
+            {
+                SetPropertyValue(ref _note, value);
+                HasNote = !string.IsNullOrEmpty(value);
+            }
+        }
 
         public string OriginalNoteValue { get; set; }
 
@@ -94,7 +112,7 @@ namespace LorlaNor.UIModels.Dashboard
         public bool HasModified { get; set; }
 
         [JsonIgnore]
-        public bool HasValue => !string.IsNullOrEmpty(StringValue);
+        public bool HasValue => !string.IsNullOrEmpty(StringValue) || SelectedDropDownItem != null;
 
         private DateTime? _cellModifiedTimeStamp;
         public DateTime? CellModifiedTimeStamp
@@ -125,7 +143,11 @@ namespace LorlaNor.UIModels.Dashboard
         public DropDownItemModel SelectedDropDownItem
         {
             get => _selectedDropDownItem;
-            set => SetPropertyValue(ref _selectedDropDownItem, value);
+            set
+            {
+                SetPropertyValue(ref _selectedDropDownItem, value);
+                OnPropertyChanged(nameof(HasValue));
+            }
         }
 
         private int? _selectedDropDownItemIndex;
@@ -143,13 +165,35 @@ namespace LorlaNor.UIModels.Dashboard
         [JsonIgnore]
         public string RadioButtonGroupName => "Column" + ColumnNumber;
 
+        /// <summary>
+        /// A tapped radio option becomes the column's value; the other options are unchecked.
+        /// </summary>
+        private ICommand _radioItemSelectedCommand;
+        [JsonIgnore]
+        public ICommand RadioItemSelectedCommand => _radioItemSelectedCommand ??= new Command<DropDownItemModel>(item =>
+        {
+            if (item == null || DropDownItemSource == null || IsLocked)
+            {
+                return;
+            }
+
+            foreach (var option in DropDownItemSource)
+            {
+                option.IsChecked = option == item;
+            }
+
+            SelectedDropDownItem = item;
+            SelectedDropDownItemIndex = DropDownItemSource.IndexOf(item);
+            StringValue = item.Name;
+        });
+
         #endregion
 
         #region Limits, last entries, chart
 
         public List<LimitModel> Limits { get; set; }
 
-        private ObservableCollection<LimitIconModel> _limitsIconItemSource;
+        private ObservableCollection<LimitIconModel> _limitsIconItemSource = new ObservableCollection<LimitIconModel>();
         [JsonIgnore]
         public ObservableCollection<LimitIconModel> LimitsIconItemSource
         {

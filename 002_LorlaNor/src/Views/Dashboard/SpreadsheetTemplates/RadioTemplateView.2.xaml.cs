@@ -94,7 +94,7 @@ namespace LorlaNor.Views.Dashboard.SpreadsheetTemplates
 			};
 
 			var tapGesture = new TapGestureRecognizer();
-			tapGesture.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("Parent.Parent.BindingContext.RadioButtonCheckChangedCommand", source: parentGrid));
+			tapGesture.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("Parent.BindingContext.RadioItemSelectedCommand", source: parentGrid));
 			// The item itself is passed to the command, so the handler knows which choice was
 			// tapped.
 			tapGesture.SetBinding(TapGestureRecognizer.CommandParameterProperty, new TemplateBinding("BindingContext"));
