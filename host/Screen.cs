@@ -168,7 +168,7 @@ namespace LorlaNor.Host
                 case DatePicker d: line = Number(d) + "date " + d.Date.ToString("yyyy-MM-dd"); inside = false; break;
                 case TimePicker t: line = Number(t) + "time " + new DateTime(t.Time.Ticks).ToString("HH:mm"); inside = false; break;
                 case RadioButton r: line = Number(r) + "radio " + (r.IsChecked ? "(o) " : "( ) ") + (r.Content as string ?? TemplateText(r)); inside = r.Content is View; break;
-                case Microcharts.Forms.ChartView cv: line = "chart" + (cv.Chart is Microcharts.LineChart ? " (line)" : "") + ": " + string.Join(" ", cv.Chart?.Entries.Select(x => x.ValueLabel ?? x.Value?.ToString()) ?? Array.Empty<string>()); inside = false; break;
+                case Microcharts.Forms.ChartView cv: line = (cv.Chart is Microcharts.LineChart ? "line chart: " : "chart: ") + (cv.Chart?.Entries.Count() ?? 0) + " points"; inside = false; break;
                 case ActivityIndicator a: if (!a.IsRunning) return; line = "(busy)"; inside = false; break;
                 case Image i: if (i.Source == null) return; line = "image " + Source(i.Source); inside = false; break; // icons tell states too
                 case ListView lv: ShowList(lv); return;
