@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
 using ONE.Enterprise.Authentication;
 using ONE.Models.CSharp;
 using LogbookConfiguration = ONE.Models.CSharp.Configuration;
@@ -79,7 +80,7 @@ namespace ONE.Common.Logbook
                 {
                     return Task.FromResult(false);
                 }
-                platform.AddEntry(logbookId, text, Platform.AsUtc(noteTimeUtc), tags, userId, DateTime.UtcNow);
+                Platform.Journal(new JObject { ["entry"] = Json.To(platform.AddEntry(logbookId, text, Platform.AsUtc(noteTimeUtc), tags, userId, DateTime.UtcNow)) });
             }
             return Task.FromResult(true);
         }

@@ -174,6 +174,7 @@ namespace ONE.Operations.Spreadsheet
                     return Task.FromResult(false);
                 }
                 platform.MergeRows(twinReferenceId, worksheetType, rows.Items.Select(r => new Row { RowNumber = r.Key, Cells = { r.Value.Cells } }));
+                Platform.Journal(new JObject { ["twin"] = twinReferenceId, ["type"] = (int)worksheetType, ["rows"] = Json.To(rows) });
             }
             return Task.FromResult(true);
         }

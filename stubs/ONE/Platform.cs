@@ -1,6 +1,8 @@
 // Stand-in for the cloud platform's client SDK and the platform behind it, in process: the client
 // root, the SDK's event logger, and the platform's data kept in memory, seeded at load from the
-// embedded seed.json with its "@-2d08:30"-style times taken relative to the load time.
+// embedded seed.json with its "@-2d08:30"-style times taken relative to the load time. Rows saved
+// and entries created are also written to a journal under LocalApplicationData and read again at
+// load, so the platform keeps them when the phone's app restarts.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -185,6 +187,25 @@ namespace ONE
                     .SelectMany(module => ((JObject)module.Value).Properties().Select(key => new I18NKey { Module = module.Name, Key = key.Name, Value = (string)key.Value }))
                     .ToList();
             }
+            if (File.Exists(JournalPath))
+            {
+                foreach (var change in File.ReadAllLines(JournalPath).Select(JObject.Parse))
+                {
+                    if (change["rows"] != null)
+                        MergeRows((string)change["twin"], (EnumWorksheet)(int)change["type"], Json.From<Rows>(change["rows"]).Items.Values);
+                    else
+                        AddEntry(Json.From<ConfigurationNote>(change["entry"]));
+                }
+            }
+        }
+
+        private static string JournalPath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "LorlaNor.Platform", "journal.jsonl");
+
+        /// <summary>Adds a change (rows saved, an entry created) to the journal read at load.</summary>
+        internal static void Journal(JObject change)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(JournalPath));
+            File.AppendAllText(JournalPath, change.ToString(Formatting.None) + "\n");
         }
 
         private static JObject ReadSeed()
@@ -253,10 +274,15 @@ namespace ONE
             {
                 note.Tags.Add(new ConfigurationTag { Id = Guid.NewGuid().ToString(), NoteId = note.Id, ConfigurationId = logbookId, Tag = tag });
             }
+            return AddEntry(note);
+        }
+
+        private ConfigurationNote AddEntry(ConfigurationNote note)
+        {
             Entries.Add(note);
-            var logbook = Configurations.First(c => c.Value.Id == logbookId).Value;
-            logbook.ModifiedById = authorId;
-            logbook.ModifiedOn = createdOn.Clone();
+            var logbook = Configurations.First(c => c.Value.Id == note.ConfigurationId).Value;
+            logbook.ModifiedById = note.RecordAuditInfo.CreatedById;
+            logbook.ModifiedOn = note.RecordAuditInfo.CreatedOn.Clone();
             return note;
         }
 
