@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using LorlaNor.Database;
 using LorlaNor.Services.Interface;
 using LorlaNor.UIModels.Dashboard;
@@ -66,6 +67,14 @@ namespace LorlaNor.Tests
             AssertLogged("Unsaved changes will be lost");
             Do("no");
             Assert.Contains("entry \"21\"", Screen);
+
+            // A date pick loads its row once: the columns line up, so an edit of a later column asks too.
+            Do($"date {N("] date ")} {DateTime.Today.AddDays(-1):yyyy-MM-dd}");
+            Assert.Contains("5 columns", Screen);
+            Do($"pick {N("picker \"Weather\"")} 3");
+            Tap("image (calendar)");
+            Assert.Equal(2, Regex.Matches(Log.ToString(), "Unsaved changes will be lost").Count);
+            Do("no");
         }
 
         [Fact]
