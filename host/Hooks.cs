@@ -1,5 +1,5 @@
 // The host that plays the phone: its sensors and overlays, reached through the stand-ins of the
-// packages that own them (popups, network, fingerprint sensor, toasts, browser).
+// packages that own them (popups, network, fingerprint sensor, GPS, toasts, browser).
 using System;
 using System.Collections.Generic;
 using Plugin.Fingerprint;
@@ -26,6 +26,9 @@ namespace LorlaNor.Host
             CrossFingerprint.Availability = next == "none" ? FingerprintAvailability.NoFingerprint : FingerprintAvailability.Available;
             CrossFingerprint.NextResult = next == "fail" ? FingerprintAuthenticationResultStatus.Failed : FingerprintAuthenticationResultStatus.Succeeded;
         }
+
+        /// <summary>The GPS fix the phone reports; null: no fix.</summary>
+        public static void Gps(Location position) => Geolocation.Position = position;
 
         static Action<string> print;
 

@@ -78,7 +78,7 @@ namespace LorlaNor.Host
         }
 
         /// <summary>Carries out one command line (show, tap N, type N TEXT, pick N INDEX, check N,
-        /// date N YYYY-MM-DD [HH:MM], back, menu, yes, no, net on|off, finger ok|fail|none), lets the
+        /// date N YYYY-MM-DD [HH:MM], back, menu, yes, no, net on|off, finger ok|fail|none, gps LAT LON|none), lets the
         /// app settle and returns the screen; a line starting with "?" when the command can't be done.</summary>
         public string Do(string command)
         {
@@ -140,6 +140,12 @@ namespace LorlaNor.Host
                 case "finger":
                     if (args.Length != 1 || (args[0] != "ok" && args[0] != "fail" && args[0] != "none")) return "finger ok|fail|none";
                     Hooks.Finger(args[0]);
+                    return null;
+                case "gps":
+                    if (args.Length == 1 && args[0] == "none") Hooks.Gps(null);
+                    else if (args.Length == 2 && double.TryParse(args[0], NumberStyles.Float, CultureInfo.InvariantCulture, out var lat)
+                        && double.TryParse(args[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var lon)) Hooks.Gps(new Xamarin.Essentials.Location(lat, lon));
+                    else return "gps LAT LON|none";
                     return null;
                 default: return "unknown command";
             }

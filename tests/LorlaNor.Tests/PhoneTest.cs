@@ -30,6 +30,7 @@ namespace LorlaNor.Tests
             Phone = Phone.Start(() => new App(new HostInitializer()), Log);
             Do("net on");
             Do("finger ok");
+            Do("gps none");
         }
 
         protected string Do(string command) => Screen = Phone.Do(command);

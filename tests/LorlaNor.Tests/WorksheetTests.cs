@@ -1,10 +1,12 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using LorlaNor.Database;
 using LorlaNor.Services.Interface;
 using LorlaNor.UIModels.Dashboard;
 using LorlaNor.Utils;
+using Newtonsoft.Json.Linq;
 using Prism.Unity;
 using Unity;
 using Xamarin.Forms;
@@ -80,6 +82,7 @@ namespace LorlaNor.Tests
         [Fact]
         public void SavingOnlineStoresTheRowOnThePlatform()
         {
+            Do("gps 45.5 -73.6");
             Open(5);
             Type(Flow, "55");
             Tap("radio ( ) Cloudy");
@@ -90,6 +93,11 @@ namespace LorlaNor.Tests
             Tap("Continue");
             AssertLogged("\"Daily Rounds\" Data saved successfully.");
             Assert.Contains("image (cloud)", Screen);
+            // The typed, radio and custom-picker cells' audit events carry the phone's position (x longitude, y latitude).
+            var journal = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "LorlaNor.Platform", "journal.jsonl");
+            var points = JObject.Parse(File.ReadLines(journal).Last()).SelectTokens("rows.items.*.cells[*]")
+                .ToDictionary(c => (int)c["columnNumber"], c => c.SelectToken("cellDatas[0].auditEvents[0].gis.point2D"));
+            foreach (var column in new[] { 1, 2, 4 }) Assert.Equal((-73.6f, 45.5f), ((float)points[column]["x"], (float)points[column]["y"]));
             Save();
             AssertLogged("There is nothing to save.");
             Type(Flow, "56");
