@@ -58,16 +58,13 @@ namespace LorlaNor.Database
         }
 
         /// <summary>
-        /// This is async void and is called from the constructor without being awaited. The
-        /// constructor can therefore return while tables are still being created or WAL is still
-        /// being enabled, and any exception thrown here cannot be caught by the caller.
+        /// This runs synchronously from the constructor, so the constructor returns only after WAL
+        /// is enabled and the tables exist, and any exception thrown here reaches the caller.
         /// </summary>
-        async void InitializeDbComponents()
+        void InitializeDbComponents()
         {
-            // ConfigureAwait(false) lets the blocking Wait calls below run on a thread-pool thread
-            // instead of the caller's context. Without it they would block that context while the
-            // work they wait on may need it.
-            await _database.EnableWriteAheadLoggingAsync().ConfigureAwait(false);
+            // Each step is waited on so that setup is complete before the constructor returns.
+            _database.EnableWriteAheadLoggingAsync().Wait();
             // Each CreateTableAsync is waited on before the next one so tables are created one
             // after another. SQLite-net creates a table only when it is missing and adds new
             // columns to an existing table, so repeating these calls on every start keeps existing
@@ -398,13 +395,14 @@ namespace LorlaNor.Database
         #region column storage state        
 
         /// <summary>
-        /// The match here is on user, row number and column number, but not the twin reference. The
-        /// same row and column in another twin for the same user is therefore overwritten.
+        /// The match here is on user, twin reference, row number and column number, so each twin
+        /// keeps its own stored state for the same row and column.
         /// </summary>
         public async Task<bool> SaveColumnStorageState(ColumnStorageStateModel columnStorageState)
         {
             int result;
             var item = await _database.Table<ColumnStorageStateModel>().Where(i => i.UserId == columnStorageState.UserId
+                                                                              && i.TwinReferenceId == columnStorageState.TwinReferenceId
                                                                               && i.RowNumber == columnStorageState.RowNumber
                                                                               && i.ColumnNumber == columnStorageState.ColumnNumber).FirstOrDefaultAsync();
 
