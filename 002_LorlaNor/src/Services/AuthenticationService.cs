@@ -298,7 +298,7 @@ namespace LorlaNor.Services
 
                     // The format matches what sign-in writes. Text that does not parse fails the
                     // login.
-                    if (DateTime.TryParseExact(authenticatedUser.TokenExpiresIn, "MM/dd/yyyy HH:mm:ss", new CultureInfo(_essentialService.GetLanguageSetting()), DateTimeStyles.None, out DateTime tokenExpiresInDt))
+                    if (DateTime.TryParseExact(authenticatedUser.TokenExpiresIn, "MM/dd/yyyy HH:mm:ss", CultureInfo.CurrentCulture, DateTimeStyles.None, out DateTime tokenExpiresInDt))
                     {
                         // Loads the library cache before returning the user so translations and
                         // units are there offline.
