@@ -52,6 +52,7 @@ namespace LorlaNor.Services
 
         public EssentialService()
         {
+            Connectivity.ConnectivityChanged += (s, e) => NetworkConnectivityChanged?.Invoke(this, e);
         }
 
         public string GetLanguageSetting()
