@@ -277,9 +277,8 @@ namespace LorlaNor.Services
                         }
                     }
                     // This is reached when the cloud has no key for the logbook, or has the key
-                    // with a null value. In the second case the key already exists, so Add throws
-                    // an ArgumentException.
-                    latestEntries.Add(latestDbEntry.LogBookId, new ConfigurationNote
+                    // with a null value. In the second case the existing key is overwritten.
+                    latestEntries[latestDbEntry.LogBookId] = new ConfigurationNote
                     {
                         NoteTime = latestDbEntry.NoteTime.ToUniversalTime().ToJsonTicksDateTime(),
                         ConfigurationId = latestDbEntry.LogBookId,
@@ -288,7 +287,7 @@ namespace LorlaNor.Services
                             ModifiedById = _essentialService.UserId,
                             ModifiedOn = DateTime.Now.ToUniversalTime().ToJsonTicksDateTime()
                         }
-                    });
+                    };
                 }
             }
             return latestEntries;
