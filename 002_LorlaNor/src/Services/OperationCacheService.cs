@@ -146,20 +146,16 @@ namespace LorlaNor.Services
                         {
                             var configurationDataModel = values.Key;
                             var lastRows = values.Value;
-                            // The insert continuation is started but not awaited, so the rows
-                            // write may finish after CommitTransaction.
+                            // Old rows are deleted and the new rows inserted before CommitTransaction.
                             await _rioDatabase?.DeleteAllOldRowsByTwinRefIdWSTypeConfigIdAndUserIdAsync(twinId,
                                                                                            configurationDataModel.WorksheetType,
                                                                                            configurationDataModel.ConfigurationViewId,
-                                                                                           _essentialService.UserId)
-                                .ContinueWith(async _ =>
-                                {
-                                    await _rioDatabase.UpdateOrCreateOldRowsAsync(twinId,
-                                                                          configurationDataModel.WorksheetType,
-                                                                          configurationDataModel.ConfigurationViewId,
-                                                                          _essentialService.UserId,
-                                                                          lastRows);
-                                });
+                                                                                           _essentialService.UserId);
+                            await _rioDatabase.UpdateOrCreateOldRowsAsync(twinId,
+                                                                  configurationDataModel.WorksheetType,
+                                                                  configurationDataModel.ConfigurationViewId,
+                                                                  _essentialService.UserId,
+                                                                  lastRows);
                         }
                         _rioDatabase.CommitTransaction();
                     }
