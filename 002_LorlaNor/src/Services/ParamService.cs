@@ -33,14 +33,10 @@ namespace LorlaNor.Services
                 // null or empty result leaves the cache unchanged and is returned as is.
                 if (parameters != null && parameters.Any())
                 {
-                    // Old rows for this environment are deleted before the insert; the insert
-                    // continuation is not awaited.
-                    await _rioDatabase.DeleteAllParametersByEnvironmentIdAsync(_essentialService.EnvironmentId)
-                        .ContinueWith(async _ =>
-                        {
-                            await _rioDatabase.BulkInsertParametersAsync(parameters.Select(p => ConvertParameterToDbModel(p)).ToList())
-                                .ConfigureAwait(false);
-                        });
+                    // Old rows for this environment are deleted before the insert; both are awaited.
+                    await _rioDatabase.DeleteAllParametersByEnvironmentIdAsync(_essentialService.EnvironmentId);
+                    await _rioDatabase.BulkInsertParametersAsync(parameters.Select(p => ConvertParameterToDbModel(p)).ToList())
+                        .ConfigureAwait(false);
                 }
                 return parameters;
             }
