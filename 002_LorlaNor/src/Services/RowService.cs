@@ -92,12 +92,13 @@ namespace LorlaNor.Services
 
                     var pendiingRows = await _rioDatabase?.GetAllPendingRowsByUserIdAsync(_essentialService.UserId);
 
-                    if (pendiingRows != null && pendiingRows.Count > 0)
+                    if (pendiingRows != null && pendiingRows.Count > 0 && lastRows != null && lastRows.Items != null)
                     {
                         foreach (var row in pendiingRows)
                         {
                             uint currentNumber = row.RowNumber;
-                            if (currentNumber >= startRow && currentNumber <= endRow)
+                            if (currentNumber >= startRow && currentNumber <= endRow && row.TwinReferenceId == twinReferenceId
+                                && row.WorkSheetType == AppUtils.ConvertWorksheetTypeToInt(worksheetType) && row.ConfigurationViewId == viewId)
                             {
                                 // The local cache may lack the pending row; then the cloud version
                                 // is kept.
@@ -137,10 +138,14 @@ namespace LorlaNor.Services
                     multiRows.Items.Add(rowItems);
                     return multiRows;
                 }
+                else if (!_essentialService.IsOfflineMode() && _authenticationService.IsAuthenticated())
+                {
+                    return await clarosSDKManager.GetSpreadsheetApi().GetSpreadsheetRowsAsync(twinReferenceId, wsType, startRow, endRow, null, viewId);
+                }
                 else
                 {
-                    // A range request offline, or any request with an empty cache, returns the
-                    // cache as is, which may be null.
+                    // Offline or unauthenticated, a range request or a request with an empty
+                    // cache returns the cache as is, which may be null.
                     return lastRows;
                 }
             }
@@ -168,13 +173,12 @@ namespace LorlaNor.Services
                 // a FormatException is thrown. It is only used to stamp the offline queue record.
                 if (DateTime.TryParseExact(inputDateTime, "ddd, dd MMM yyyy, h:mm tt", culture, System.Globalization.DateTimeStyles.None, out DateTime convertedDateTime))
                 {
-                    var lastSavedRows = await _rioDatabase.GetOldRowsByTwinRefIdWSTypeAndConfigViewIdAsync(twinReferenceId, worksheetType, configurationViewId, _essentialService.UserId);
+                    var lastSavedRows = await _rioDatabase.GetOldRowsByTwinRefIdWSTypeAndConfigViewIdAsync(twinReferenceId, worksheetType, configurationViewId, _essentialService.UserId) ?? new Rows();
                     // All models are assumed to belong to the first model's row. An empty list
                     // makes FirstOrDefault null and throws here.
                     uint currentRowNumber = wSRowModels.FirstOrDefault().RowNumber;
 
-                    // With no cached row set, nothing is saved at all and the initial Error result
-                    // is returned.
+                    // With no cached row set, an empty one is started above and filled here.
                     if (lastSavedRows != null && lastSavedRows.Items != null)
                     {
                         // Builds the upload payload before the cached row is merged. The cloud
