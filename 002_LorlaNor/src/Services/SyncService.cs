@@ -86,7 +86,7 @@ namespace LorlaNor.Services
                     {
                         System.Collections.Generic.List<WSRowModel> WsRows = AppUtils.ConvertStringToWSRows(pendingRow.WSRowItems);
                         WorksheetType workSheetType = AppUtils.ConvertIntToWorksheetType(pendingRow.WorkSheetType);
-                        await _rowService.PostRowsBySdkAsync(pendingRow.TwinReferenceId, workSheetType, WsRows).ContinueWith(async (antecedent) =>
+                        await await _rowService.PostRowsBySdkAsync(pendingRow.TwinReferenceId, workSheetType, WsRows).ContinueWith(async (antecedent) =>
                         {
                             // The local row is deleted only when the post completed. A faulted
                             // post is logged and the row stays pending, so the next sync retries
@@ -130,7 +130,7 @@ namespace LorlaNor.Services
                         // UTC before posting.
                         string[] tag = AppUtils.ConvertStringToLogBookNoteTags(pendingNote.NoteTags).Select((x) => x.TagName).ToArray();
 
-                        await _clarosSDKManager.GetLogBook.CreateLogbookEntryAsync(pendingNote.LogBookId, pendingNote.NoteText, DateTimeUtils.GetUTCDateTime(pendingNote.NoteTime), tag).ContinueWith(async (antecedent) =>
+                        await await _clarosSDKManager.GetLogBook.CreateLogbookEntryAsync(pendingNote.LogBookId, pendingNote.NoteText, DateTimeUtils.GetUTCDateTime(pendingNote.NoteTime), tag).ContinueWith(async (antecedent) =>
                         {
                             // The note is marked as synced only when the entry was created. On a
                             // fault it stays pending for the next run, and a cancelled call leaves
