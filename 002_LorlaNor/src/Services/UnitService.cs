@@ -41,9 +41,13 @@ namespace LorlaNor.Services
 
                     // The fetched list replaces the cached units, so later calls are served from
                     // the cache without a request.
-                    clarosSDKManager.GetLibaryCache().Units = Units;
+                    var libraryCache = clarosSDKManager.GetLibaryCache();
+                    if (libraryCache != null)
+                    {
+                        libraryCache.Units = Units;
 
-                    unit = clarosSDKManager.GetLibaryCache().GetUnit(intId);
+                        unit = libraryCache.GetUnit(intId);
+                    }
                 }
             }
             else
