@@ -28,9 +28,9 @@ namespace LorlaNor.Utils
                     return false;
                 }
 
-                // Only an Unknown status leads to a permission prompt. Every other non-granted
-                // status returns false.
-                if (permissionsStatus == PermissionStatus.Unknown)
+                // An Unknown status, or Denied outside iOS, leads to a permission prompt. Every other
+                // non-granted status returns false.
+                if (permissionsStatus == PermissionStatus.Unknown || permissionsStatus == PermissionStatus.Denied)
                 {
                     permissionsStatus = await Permissions.RequestAsync<Permissions.LocationWhenInUse>();
                 }
