@@ -1,19 +1,18 @@
 namespace LorlaNor.Utils.Network
 {
     /// <summary>
-    /// The instance field is not static, so getInstance needs an existing object and each object
-    /// keeps its own instance.
+    /// The instance field is static, so getInstance returns the one shared instance.
     /// </summary>
     public class SessionManager
     {
         private LoginAccessTokenModel loginAccessToken;
-        private SessionManager _instance;
+        private static SessionManager _instance;
 
         private SessionManager()
         {
         }
 
-        public SessionManager getInstance()
+        public static SessionManager getInstance()
         {
             if (_instance == null)
             {
