@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using ONE.Models.CSharp;
@@ -96,13 +97,13 @@ namespace LorlaNor.Utils
             switch (def.EnumReportableQualifierDefinition)
             {
                 case EnumReportableQualifierDefinition.ReportableQualifierDefinitionEnteredvalue:
-                    // Parsing uses the current culture, so whether "12,3" or "12.3" parses depends
-                    // on the device locale.
-                    return double.TryParse(preliminaryValue, out var val) ? val : (double?)null;
+                    // A comma or a point is read as the decimal mark, so "12,3" and "12.3" parse
+                    // alike whatever the device locale.
+                    return double.TryParse(preliminaryValue?.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out var val) ? val : (double?)null;
                 case EnumReportableQualifierDefinition.ReportableQualifierDefinitionConstant:
                     return def.ConstantValue;
                 case EnumReportableQualifierDefinition.ReportableQualifierDefinitionHalfentered:
-                    if (double.TryParse(preliminaryValue, out var val2))
+                    if (double.TryParse(preliminaryValue?.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out var val2))
                     {
                         // For example an entered "<10" with this definition gives 5.
                         return val2 / 2.0;
@@ -134,10 +135,9 @@ namespace LorlaNor.Utils
             {
                 var match = matches.Cast<Match>().First();
 
-                // Group 1 keeps the case as typed, but the switch below compares against
-                // upper-case literals, so a lower-case qualifier like "e5" falls through every
-                // case and returns null.
-                var qualifierString = match.Groups[1].Value;
+                // Group 1 keeps the case as typed, so it is upper-cased to match the literals in
+                // the switch below, and a lower-case qualifier like "e5" is handled as "E5".
+                var qualifierString = match.Groups[1].Value.ToUpperInvariant();
                 // The numeric part may be empty, a lone sign or contain a comma; emptiness is
                 // checked per qualifier below.
                 var preliminaryValue = match.Groups[2].Value; //"12,3"
