@@ -351,7 +351,7 @@ namespace LorlaNor.ViewModels.Dashboard
                     await PageDialogService.DisplayAlertAsync(DialogLorlaNor, DialogSomethingWentWrong, DialogOk);
                     // The loading indicator is hidden only after the alert is dismissed on this
                     // path, while the success path hides it first. An exception after
-                    // TryShowLoading reaches the catch without hiding it.
+                    // TryShowLoading reaches the catch, which hides it.
                     TryHideLoading();
                     return;
                 }
@@ -375,6 +375,7 @@ namespace LorlaNor.ViewModels.Dashboard
             catch (Exception ex)
             {
                 MobileLogService.TrackError(GetType().Name, ex);
+                TryHideLoading();
                 await PageDialogService.DisplayAlertAsync(DialogError, ex.Message, DialogOk);
             }
         }
@@ -392,6 +393,7 @@ namespace LorlaNor.ViewModels.Dashboard
                 if (Device.RuntimePlatform == "UWP")
                 {
                     DateTimeValue = DateTimeValue_UWP.ToString("MMM dd, h:mm tt");
+                    SelectedDate = DateTimeValue_UWP;
                 }
                 else
                 {
