@@ -203,6 +203,7 @@ namespace LorlaNor.ViewModels.Dashboard
 
 			// Not guarded by a flag: every network change re-runs the status check. OnDisappearing
 			// removes this subscription, so each appearance adds it back.
+			MessagingCenter.Unsubscribe<App>(this, "NetworkChanged");
 			MessagingCenter.Subscribe<App>(this, "NetworkChanged", async (obj) =>
 			{
 				await SetNetworkAndSyncStatus();
