@@ -233,6 +233,8 @@ namespace LorlaNor.ViewModels.Dashboard
             // stores an invalid start into StartDate.
             if (_currentStartDateTime > _currentEndDateTime)
             {
+              _currentStartDateTime = _startDate;
+              RaisePropertyChanged(nameof(StartDate));
               await PageDialogService.DisplayAlertAsync(DialogError, LocalizationStartDateValidation, DialogOk);
               return;
             }
@@ -242,6 +244,8 @@ namespace LorlaNor.ViewModels.Dashboard
           {
             if (_currentEndDateTime < _currentStartDateTime)
             {
+              _currentEndDateTime = _endDate;
+              RaisePropertyChanged(nameof(EndDate));
               await PageDialogService.DisplayAlertAsync(DialogError, LocalizationEndDateValidation, DialogOk);
               return;
             }
@@ -270,21 +274,16 @@ namespace LorlaNor.ViewModels.Dashboard
         if (NetworkAndSyncUpIcon == ImageConstants.SyncUpEnableIcon)
         {
           TryShowLoading();
-          // ContinueWith runs after the sync task finishes whether it succeeded or failed, so the
-          // icon reset, reload and success toast happen in both cases. The outer await finishes
-          // once the continuation is started, not when its inner async work ends, so the finally
-          // block may hide the loading indicator before the reload is done.
-          await _syncService.SyncUpAllLocalDataToACOServer().ContinueWith(async (x) =>
+          // An error that the sync rethrows reaches the catch block, so the icon reset, reload and
+          // success toast happen only after the sync has finished without one.
+          await _syncService.SyncUpAllLocalDataToACOServer();
+          // Bound properties and the toast must be changed on the main thread.
+          await MainThread.InvokeOnMainThreadAsync(async () =>
           {
-            // The continuation can run off the UI thread; bound properties and the toast must be
-            // changed on the main thread.
-            await MainThread.InvokeOnMainThreadAsync(async () =>
-            {
-              IsNetworkAndSyncUpIconVisible = false;
-              NetworkAndSyncUpIcon = string.Empty;
-              await CallLogBookNotesDataAsync(_isComingFromLogBookHeader);
-              await AppUtils.CustomToastAsync(DialogDataPushSuccess);
-            });
+            IsNetworkAndSyncUpIconVisible = false;
+            NetworkAndSyncUpIcon = string.Empty;
+            await CallLogBookNotesDataAsync(_isComingFromLogBookHeader);
+            await AppUtils.CustomToastAsync(DialogDataPushSuccess);
           });
         }
         else if (NetworkAndSyncUpIcon == ImageConstants.SyncUpDisableIcon)
