@@ -288,17 +288,13 @@ namespace LorlaNor.ViewModels.Dashboard
 
                     // After sync-up completes, the icon is cleared and the data is reloaded on the
                     // main thread, because CallConfigurationData updates bound collections.
-                    await _syncService.SyncUpAllLocalDataToACOServer().ContinueWith(async (_) =>
-                    {
-                        IsNetworkAndSyncUpIconVisible = false;
-                        NetworkAndSyncUpIcon = string.Empty;
+                    await _syncService.SyncUpAllLocalDataToACOServer();
 
-                        await MainThread.InvokeOnMainThreadAsync(async () =>
-                        {
-                            await CallConfigurationData();
-                            await AppUtils.CustomToastAsync(DialogDataPushSuccess);
-                        });
-                    });
+                    IsNetworkAndSyncUpIconVisible = false;
+                    NetworkAndSyncUpIcon = string.Empty;
+
+                    await CallConfigurationData();
+                    await AppUtils.CustomToastAsync(DialogDataPushSuccess);
                 }
                 else if (NetworkAndSyncUpIcon == ImageConstants.SyncUpDisableIcon)
                 {
@@ -760,8 +756,8 @@ namespace LorlaNor.ViewModels.Dashboard
         }
 
         /// <summary>
-        /// Waits while any column is still detecting its location, or is detected but has no
-        /// coordinates yet. It polls every 2 seconds for at most 10 rounds, so a save waits about
+        /// Waits while any column is still detecting its location; a column whose location is
+        /// already detected gets its coordinates copied. It polls every 2 seconds for at most 10 rounds, so a save waits about
         /// 20 seconds at most before going on without coordinates.
         /// </summary>
         private async Task WaitForCurrentLocationsCaptured()
@@ -779,8 +775,11 @@ namespace LorlaNor.ViewModels.Dashboard
                     var currentLocation = wsRowModel.CurrentLocation;
                     if (currentLocation != null)
                     {
-                        if (currentLocation.IsDetecting() ||
-                            (currentLocation.IsDetected() && (wsRowModel.UserLatitude == 0 || wsRowModel.UserLongitude == 0)))
+                        if (currentLocation.IsDetected())
+                        {
+                            await SetCurrentLocationCoordinates(wsRowModel);
+                        }
+                        else if (currentLocation.IsDetecting())
                         {
                             isDetecting = true;
                             break;
