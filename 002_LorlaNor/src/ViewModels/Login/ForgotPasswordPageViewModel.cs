@@ -19,13 +19,13 @@ namespace LorlaNor.ViewModels.Login
         private readonly IAuthenticationService _authenticationService;
 
         // Dialog texts
-        public string DialogLorlaNor;
-        public string DialogError;
-        public string DialogUnableResetGarlaviaPassword;
-        public string DialogUnableToAccessFeature;
-        public string DialogInvalidUsername;
-        public string DialogInvalidUsernameTitle;
-        public string DialogOk;
+        public string DialogLorlaNor = "LorlaNor";
+        public string DialogError = "Error";
+        public string DialogUnableResetGarlaviaPassword = "Unable to reset your password.";
+        public string DialogUnableToAccessFeature = "You cannot access this feature as there is no internet connection.";
+        public string DialogInvalidUsername = "Please enter a valid username.";
+        public string DialogInvalidUsernameTitle = "Invalid username";
+        public string DialogOk = "OK";
 
         // Properties
         public string Username { get; set; }
@@ -79,8 +79,8 @@ namespace LorlaNor.ViewModels.Login
             catch (Exception ex)
             {
                 MobileLogService.TrackError(GetType().Name, ex);
-                // This runs before InitializeLocalizations has filled the dialog texts, so
-                // DialogLorlaNor and DialogOk may still be null here.
+                // This may run before InitializeLocalizations has filled the dialog texts, so
+                // DialogLorlaNor and DialogOk may still hold their default texts here.
                 await PageDialogService.DisplayAlertAsync(DialogLorlaNor, ex.Message, DialogOk);
             }
 
@@ -161,7 +161,7 @@ namespace LorlaNor.ViewModels.Login
 
             // A missing translation must not leave the offline dialog without a message, so this
             // one text falls back to a fixed English sentence. The other dialog texts get no such
-            // fallback.
+            // fallback here.
             if (string.IsNullOrEmpty(DialogUnableToAccessFeature))
             {
                 DialogUnableToAccessFeature = "You cannot access this feature as there is no internet connection.";
