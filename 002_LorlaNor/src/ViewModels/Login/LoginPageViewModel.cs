@@ -214,6 +214,10 @@ namespace LorlaNor.ViewModels.Login
             try
             {
                 await CheckPreLoginStatus();
+                if (!EssentialService.HasTranslation)
+                {
+                    return;
+                }
 
                 // Whitespace-only input counts as missing.
                 if (string.IsNullOrWhiteSpace(Username) || string.IsNullOrWhiteSpace(Password))
@@ -285,12 +289,6 @@ namespace LorlaNor.ViewModels.Login
                 // region page.
                 if (!isTranslationSucceed)
                 {
-                    await PageDialogService.DisplayAlertAsync("Error",
-                                                              $"No data present in the database for the environment: " +
-                                                              $"{EssentialService.CurrentEnvironementName}",
-                                                              "OK");
-                    TryHideLoading();
-                    await NavigationService.GoBackAsync();
                     return;
                 }
             }
@@ -554,6 +552,10 @@ namespace LorlaNor.ViewModels.Login
                         // Shows the loading indicator and loads translations, if missing, before
                         // the stored credentials are used.
                         await CheckPreLoginStatus();
+                        if (!EssentialService.HasTranslation)
+                        {
+                            return;
+                        }
                         var loginUserInfo = await _authenticationService
                                                     .LoginAsync(storedLoginInfo.UserName,
                                                                 ssPassword,
