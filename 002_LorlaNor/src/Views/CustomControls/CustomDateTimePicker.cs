@@ -81,10 +81,10 @@ namespace LorlaNor.Views.CustomControls
             DatePicker = new DatePicker { IsVisible = false };
             TimePicker = new TimePicker { IsVisible = false };
 
-            // The picker bindings to _date and _time resolve against this control, so the context
-            // must be the control itself.
-            BindingContext = this;
+            // The picker bindings to _date and _time resolve against this control, so the layout's
+            // context must be the control itself.
             var stackLayout = new StackLayout { Children = { DatePicker, TimePicker } };
+            stackLayout.BindingContext = this;
             Content = stackLayout;
 
             DatePicker.SetBinding(DatePicker.DateProperty, new Binding("DateTimeValue.Date", BindingMode.OneWay));
