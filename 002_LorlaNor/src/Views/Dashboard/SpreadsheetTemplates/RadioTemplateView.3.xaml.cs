@@ -32,7 +32,7 @@ namespace LorlaNor.Views.Dashboard.SpreadsheetTemplates
 				var checkedChangedBehavior = new EventToCommandBehavior();
 				checkedChangedBehavior.SetValue(EventToCommandBehavior.EventNameProperty, "CheckedChanged");
 				// Two levels up from parentGrid reaches the page context that owns the command;
-				// the item itself is passed as the parameter.
+				// the row (parentGrid's parent context), not the item, is passed as the parameter.
 				checkedChangedBehavior.SetBinding(EventToCommandBehavior.CommandProperty, new Binding("Parent.Parent.BindingContext.RadioButtonCheckChangedCommand", source: parentGrid));
 				checkedChangedBehavior.SetBinding(EventToCommandBehavior.CommandParameterProperty, new Binding("Parent.BindingContext", source: parentGrid));
 				radioButton.Behaviors.Add(checkedChangedBehavior);
