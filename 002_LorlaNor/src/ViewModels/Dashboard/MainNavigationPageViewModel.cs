@@ -289,7 +289,7 @@ namespace LorlaNor.ViewModels.Dashboard
                 // fixed format, nothing happens: there is no dialog and no refresh.
                 if (loginInfo != null &&
                    !string.IsNullOrEmpty(loginInfo.TokenExpiresIn) &&
-                    DateTime.TryParseExact(loginInfo.TokenExpiresIn, "MM/dd/yyyy HH:mm:ss", new CultureInfo(EssentialService.GetLanguageSetting()), DateTimeStyles.None, out var expiresInDateTime))
+                    DateTime.TryParseExact(loginInfo.TokenExpiresIn, "MM/dd/yyyy HH:mm:ss", CultureInfo.CurrentCulture, DateTimeStyles.None, out var expiresInDateTime))
                 {
                     // Compared against local time. An expiry that has already passed gives a
                     // negative span, which also falls under the one-hour block.
