@@ -137,12 +137,10 @@ namespace LorlaNor.ViewModels.StartUp
                     _authenticationService.ResetClient();
                     await _environmentService.SetSdkEnvironment(SelectedRegion.RegionName);
 
-                    // As on the environment screen, only the delete is awaited in full; the save
-                    // inside the continuation is neither awaited nor covered by the catch.
-                    await rioDatabase?.DeleteAllLastSelectedRegionAsync().ContinueWith(async _ =>
-                    {
-                        await rioDatabase?.UpdateOrCreateLastSelectedRegionAsync(SelectedRegion.RegionName);
-                    });
+                    // As on the environment screen, the delete and then the save are awaited, so
+                    // an error from either reaches the catch.
+                    await rioDatabase?.DeleteAllLastSelectedRegionAsync();
+                    await rioDatabase?.UpdateOrCreateLastSelectedRegionAsync(SelectedRegion.RegionName);
                 }
                 catch (Exception e)
                 {
