@@ -159,14 +159,11 @@ namespace LorlaNor.ViewModels.StartUp
                     _authenticationService.ResetClient();
                     await _platformService.SetSdkEnvironment(SelectedEnvironment.EnvironmentName);
 
-                    // The continuation only starts after the delete has finished, but the outer
-                    // await ends with the continuation itself, not with the save inside it. The
-                    // save may therefore still be running when this method returns, and an
-                    // exception from it is not caught here.
-                    await rioDatabase?.DeleteAllLastSelectedEnvironmentAsync().ContinueWith(async _ =>
-                    {
-                        await rioDatabase?.UpdateOrCreateLastSelectedEnvironmentAsync(SelectedEnvironment.EnvironmentName);
-                    });
+                    // The save starts after the delete has finished, and both are awaited, so the
+                    // save is done when this method returns and an exception from it is caught
+                    // here.
+                    await rioDatabase?.DeleteAllLastSelectedEnvironmentAsync();
+                    await rioDatabase?.UpdateOrCreateLastSelectedEnvironmentAsync(SelectedEnvironment.EnvironmentName);
                 }
                 catch (Exception e)
                 {
