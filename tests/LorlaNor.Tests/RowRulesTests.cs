@@ -23,6 +23,8 @@ namespace LorlaNor.Tests
         [Theory]
         [InlineData("<10", 5.0)]      // half the entered value
         [InlineData(">60", 60.0)]     // the entered value
+        [InlineData(">6,5", 6.5)]     // a decimal comma, whatever the device's culture
+        [InlineData("nd", 0.0)]       // a qualifier typed in lower case
         [InlineData("ND", 0.0)]       // zero
         [InlineData("TNTC", 999.0)]   // the column's constant
         [InlineData("TNTC5", null)]   // a stand-alone qualifier takes no number
