@@ -93,6 +93,10 @@ namespace LorlaNor.Tests
             Do($"date {StartDatePicker} {DateTime.Today.AddDays(2):yyyy-MM-dd}");
             AssertLogged("Start Date should be less than End Date.");
             Assert.Contains("Night shift handover", Screen);
+            // The refused start leaves the picker, so an end date after the kept start is taken.
+            Assert.Contains("date " + DateTime.Today.AddDays(-5).ToString("yyyy-MM-dd"), Screen);
+            Do($"date {Regex.Matches(Screen, @"\[(\d+)\] date ")[1].Groups[1].Value} {DateTime.Today.AddDays(1):yyyy-MM-dd}");
+            Assert.DoesNotContain("End Date should be greater than Start Date.", Log.ToString());
         }
 
         [Fact]
