@@ -162,6 +162,29 @@ namespace LorlaNor.Tests
         }
 
         [Fact]
+        public void AnOfflineSaveInAnotherPlantLeavesThisPlantsCellOnTheDevice()
+        {
+            Open(41);
+            Do("net off");
+            Type(Flow, "31");
+            Save();
+            Tap("Continue");
+            Tap("back_arrow");
+            Do($"pick {N("picker \"Operation\"")} 1");
+            Tap("South Daily");
+            Do($"date {N("] date ")} {DateTime.Today.AddDays(-41):yyyy-MM-dd}");
+            Type("(Effluent Flow", "12");
+            Save();
+            Tap("Continue");
+            Assert.Contains("image (cloud_off)", Screen);
+            Tap("back_arrow");
+            Do($"pick {N("picker \"Operation\"")} 0");
+            Tap("Daily Rounds");
+            Do($"date {N("] date ")} {DateTime.Today.AddDays(-41):yyyy-MM-dd}");
+            Assert.Contains("image (cloud_off)", Screen);
+        }
+
+        [Fact]
         public void ACellNoteIsSavedWithTheRow()
         {
             Open(9);
