@@ -12,14 +12,14 @@ namespace LorlaNor.Views.Dashboard
         public LogBookDetailsPage()
         {
             InitializeComponent();
-            // The notes are listed with the note row built by the loader in LogBookDetailsPage.g.cs.
-            var noteLoader = new g { root = this };
+            // The notes are listed with the note row built by the loader in LogBookDetailsPage.NoteTemplateLoader.cs.
+            var noteLoader = new NoteTemplateLoader { root = this };
             var noteTemplate = new DataTemplate(noteLoader.LoadDataTemplate);
             noteLoader.parentValues = new object[] { noteTemplate, notesList, this };
             notesList.ItemTemplate = noteTemplate;
         }
 
-        private sealed partial class g
+        private sealed partial class NoteTemplateLoader
         {
             internal object[] parentValues;
             internal LogBookDetailsPage root;
@@ -28,7 +28,7 @@ namespace LorlaNor.Views.Dashboard
         /// <summary>
         /// Tag row loader of the note template; the row is the one CreateTagItemTemplate builds.
         /// </summary>
-        private sealed class h
+        private sealed class TagTemplateLoader
         {
             internal object[] parentValues;
             internal LogBookDetailsPage root;

@@ -7,7 +7,7 @@ namespace LorlaNor.Views.Dashboard
 {
     public partial class LogBookDetailsPage : ContentPage
     {
-        private sealed partial class g
+        private sealed partial class NoteTemplateLoader
         {
             internal object LoadDataTemplate()
             {
@@ -79,7 +79,7 @@ namespace LorlaNor.Views.Dashboard
                 };
                 tagsLayout.SetBinding(BindableLayout.ItemsSourceProperty, "Tags");
 
-                var tagLoader = new h();
+                var tagLoader = new TagTemplateLoader();
                 var tagTemplate = new DataTemplate(tagLoader.LoadDataTemplate);
                 var tagParents = new object[parentValues.Length + 3];
                 Array.Copy(parentValues, 0, tagParents, 3, parentValues.Length);
