@@ -57,7 +57,7 @@ namespace LorlaNor.Views.Dashboard
                 {
                     HeightRequest = (double)GetResource("Height24"),
                     WidthRequest = (double)GetResource("Height24"),
-                    Source = (ImageSource)ImageConstants.TagEnableIcon
+                    Source = ImageConstants.TagEnableIcon
                 };
                 Grid.SetColumn(tagIcon, 0);
                 tagLayout.Children.Add(tagIcon);
