@@ -601,7 +601,7 @@ namespace LorlaNor.Services
                                     wsRowModel.OriginalStringValue = cellData.StringValue;
                                     wsRowModel.CachedStringValue = cellData.StringValue;
                                     wsRowModel.NumericValue = cellData.Value;
-                                    // Hack for Issue 21799: Do NOT format PICKER, RADIO an Dropdown types of controls. Only Entry(Number) Type
+                                    // Do NOT format PICKER, RADIO an Dropdown types of controls. Only Entry(Number) Type
                                     // Format the string here.
                                     var culture1 = System.Globalization.CultureInfo.CreateSpecificCulture(_essentialService.GetLanguageSetting());
                                     string stringValueToDisplay;
@@ -678,7 +678,6 @@ namespace LorlaNor.Services
                                             wsRowModel.SelectedDropDownItem.IsChecked = true;
                                         }
                                     }
-                                    //Hack for issue 21799 End
                                 }
                             }
                         }
