@@ -82,12 +82,12 @@ namespace LorlaNor.ViewModels.Dashboard
 						// The combined offline-and-pending icon is twice as wide, 48 by 24. Every
 						// other icon is 24 by 24.
 						NetworkAndSyncUpIcon = ImageConstants.WifiOff_SyncUpDisableIcon;
-						NetworkAndSyncUpIconHeight = 24;
+						NetworkAndSyncUpIconHeight = StringConstants.IconSize;
 						NetworkAndSyncUpIconWidth = 48;
 					}
 					else
 					{
-						NetworkAndSyncUpIconHeight = NetworkAndSyncUpIconWidth = 24;
+						NetworkAndSyncUpIconHeight = NetworkAndSyncUpIconWidth = StringConstants.IconSize;
 						NetworkAndSyncUpIcon = ImageConstants.WifiOffIcon;
 					}
 
@@ -130,7 +130,7 @@ namespace LorlaNor.ViewModels.Dashboard
 
 				if (isPendingRowsAvailable || isPendingNotesAvailable)
 				{
-					NetworkAndSyncUpIconHeight = NetworkAndSyncUpIconWidth = 24;
+					NetworkAndSyncUpIconHeight = NetworkAndSyncUpIconWidth = StringConstants.IconSize;
 
 					// Checked again after the silent sign-in, so a sign-in that just succeeded
 					// shows the enabled sync icon.
