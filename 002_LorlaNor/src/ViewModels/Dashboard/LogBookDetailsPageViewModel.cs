@@ -16,7 +16,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using Xamarin.Essentials;
 using Xamarin.Forms;
 
 namespace LorlaNor.ViewModels.Dashboard
@@ -277,14 +276,10 @@ namespace LorlaNor.ViewModels.Dashboard
           // An error that the sync rethrows reaches the catch block, so the icon reset, reload and
           // success toast happen only after the sync has finished without one.
           await _syncService.SyncUpAllLocalDataToACOServer();
-          // Bound properties and the toast must be changed on the main thread.
-          await MainThread.InvokeOnMainThreadAsync(async () =>
-          {
-            IsNetworkAndSyncUpIconVisible = false;
-            NetworkAndSyncUpIcon = string.Empty;
-            await CallLogBookNotesDataAsync(_isComingFromLogBookHeader);
-            await AppUtils.CustomToastAsync(DialogDataPushSuccess);
-          });
+          IsNetworkAndSyncUpIconVisible = false;
+          NetworkAndSyncUpIcon = string.Empty;
+          await CallLogBookNotesDataAsync(_isComingFromLogBookHeader);
+          await AppUtils.CustomToastAsync(DialogDataPushSuccess);
         }
         else if (NetworkAndSyncUpIcon == ImageConstants.SyncUpDisableIcon)
         {
