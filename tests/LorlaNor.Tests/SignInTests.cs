@@ -1,3 +1,4 @@
+using System.Globalization;
 using Xunit;
 
 namespace LorlaNor.Tests
@@ -54,12 +55,26 @@ namespace LorlaNor.Tests
             Assert.Contains("--- RegionSelectionPage ---", Screen);
         }
 
-        [Fact]
-        public void OperatorSignsInOnlineToTheDashboard()
+        /// <summary>Also where the device's culture writes times without AM/PM designators.</summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void OperatorSignsInOnlineToTheDashboard(bool withoutDesignators)
         {
-            SignIn();
-            Assert.Contains("SpreadsheetPage", Screen);
-            Assert.Contains("North Plant", Screen);
+            var culture = CultureInfo.CurrentCulture;
+            if (withoutDesignators)
+            {
+                var device = (CultureInfo)CultureInfo.InstalledUICulture.Clone();
+                device.DateTimeFormat.AMDesignator = device.DateTimeFormat.PMDesignator = "";
+                CultureInfo.CurrentCulture = device;
+            }
+            try
+            {
+                SignIn();
+                Assert.Contains("SpreadsheetPage", Screen);
+                Assert.Contains("North Plant", Screen);
+            }
+            finally { CultureInfo.CurrentCulture = culture; }
         }
 
         /// <summary>The alerts are the library's translated texts, loaded before anyone signed in.</summary>

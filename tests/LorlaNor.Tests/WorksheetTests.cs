@@ -116,6 +116,12 @@ namespace LorlaNor.Tests
         [Fact]
         public void SubmissionCheckCancelKeepsEditsAndDontShowAgainTurnsTheSwitchOff()
         {
+            // The service changes the flag itself, also with no drawer listening to it.
+            var essentials = Get<IEssentialService>();
+            essentials.IsSubmissionCheckRequired = true;
+            essentials.ChangeSubmissionCheckFlag(false);
+            Assert.False(essentials.IsSubmissionCheckRequired);
+
             Open(45);
             Type("(Comment)", "partial-entry");
             Save();

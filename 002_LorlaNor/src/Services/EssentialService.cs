@@ -96,7 +96,7 @@ namespace LorlaNor.Services
 
         public void ChangeSubmissionCheckFlag(bool flag)
         {
-            // Only raises the event. IsSubmissionCheckRequired is not changed here.
+            IsSubmissionCheckRequired = flag;
             OnSubmissionCheckFlagChanged?.Invoke(this, flag);
         }
     }

@@ -178,8 +178,9 @@ namespace LorlaNor.Services
         {
             var worksheetType = configurationDataModel.WorksheetType;
             // Now is formatted to text and parsed back through the worksheet-type conversion so
-            // the date is aligned to that worksheet's period.
-            string today = DateTime.Now.ToString("ddd, dd MMM yyyy, h:mm tt");
+            // the date is aligned to that worksheet's period. The text is written in the language
+            // culture the conversion reads, so its AM/PM designator is the one that is parsed.
+            string today = DateTime.Now.ToString("ddd, dd MMM yyyy, h:mm tt", new System.Globalization.CultureInfo(_essentialService.GetLanguageSetting()));
             DateTime dateTime = DateTime.Parse($"{_worksheetService.ConvertDateTimeToWorksheetTypeDate(today, worksheetType)}");
             // Daily worksheets start from midnight today; the other types start from the aligned
             // time.
